@@ -129,3 +129,36 @@ public class Chapter4Data : MonoBehaviour {
 		}
 	}
 }
+
+/// <summary>
+/// JsonUtility writes only the public fields of this Serializable class; each levelN matches the
+/// static flag of the same name.
+/// </summary>
+[Serializable]
+class Chapter4DataSave {
+	public bool level1;
+	public bool level2;
+	public bool level3;
+	public bool level4;
+	public bool level5;
+	public bool level6;
+	public bool level7;
+	public bool level8;
+	public bool level9;
+	public bool level10;
+	public bool level11;
+	public bool level12;
+	public bool level13;
+	public bool level14;
+	public bool level15;
+	public bool level16;
+	public bool level17;
+	public bool level18;
+	public bool level19;
+	public bool level20;
+	public bool level21;
+	public bool level22;
+	public bool level23;
+	public bool level24;
+	public bool level25;
+}
