@@ -88,8 +88,9 @@ namespace Host
         {
             GameObject go = GameObject.Find(name ?? "");
             if (go == null) return "No " + name + " on screen";
-            foreach (IPointerDownHandler h in go.GetComponentsInChildren<IPointerDownHandler>())
-                if (((Component)h).gameObject == go) h.OnPointerDown(new PointerEventData());
+            foreach (IPointerDownHandler h in go.GetComponents<IPointerDownHandler>()) h.OnPointerDown(new PointerEventData());
+            Button button = go.GetComponent<Button>();
+            if (button != null && button.interactable) button.onClick.Invoke();
             Engine.Step();
             return "";
         }

@@ -60,6 +60,14 @@ namespace Host
                 ((part as GameObject)?.transform ?? ((Component)part).transform).SetParent(panel.transform);
         }
 
+        /// <summary>Moves the named fields' parts of a script into a panel; names it lacks are passed over.</summary>
+        public static void Under(GameObject panel, Component owner, params string[] fields)
+        {
+            if (panel == null) return;
+            foreach (string name in fields)
+                if (owner.GetType().GetField(name)?.GetValue(owner) is UnityEngine.Object part) Under(panel, part);
+        }
+
         /// <summary>
         /// Fills a script's empty inspector fields as the scene would: a GameObject field gets a
         /// blank child named after the field (hidden, unless named in shown), a UI field gets a
@@ -67,7 +75,7 @@ namespace Host
         /// </summary>
         public static void Wire(Component c, params string[] shown)
         {
-            for (Type t = c.GetType(); t != null && t.Assembly != typeof(GameObject).Assembly; t = t.BaseType)
+            for (Type t = c.GetType(); t != null && !(t.Namespace ?? "").StartsWith("UnityEngine"); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
                 {
                     if (f.GetValue(c) != null) continue;
@@ -76,10 +84,10 @@ namespace Host
                         f.SetValue(c, Obj(f.Name, c.transform, shown.Contains(f.Name)));
                     else if (ft == typeof(Transform))
                         f.SetValue(c, Obj(f.Name, c.transform).transform);
-                    else if (typeof(Component).IsAssignableFrom(ft) && ft.Assembly == typeof(GameObject).Assembly)
-                        f.SetValue(c, Obj(f.Name, c.transform, !shown.Contains("-" + f.Name)).AddComponent(ft));
-                    else if (typeof(Component).IsAssignableFrom(ft))
+                    else if (typeof(MonoBehaviour).IsAssignableFrom(ft))
                         f.SetValue(c, Engine.AllObjects.Select(o => o.GetComponent(ft)).FirstOrDefault(x => x != null));
+                    else if (typeof(Component).IsAssignableFrom(ft))
+                        f.SetValue(c, Obj(f.Name, c.transform).AddComponent(ft));
                 }
         }
     }
