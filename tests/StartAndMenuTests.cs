@@ -114,8 +114,8 @@ namespace Tests
             GameData.gameAudio = false;
             AudioManager.instance.MuteMusic();
             CoinManager.goldCoins = 777;
-            play.Press("MenuManager.StoryMode");
-            UnityEngine.SceneManagement.SceneManager.LoadScene("_Menu");
+            play.Press("MenuManager.Settings");
+            play.Press("SettingsManager.Back");
             play.Wait(0.1f);
             Assert.Equal("_Menu", play.Scene);
             Assert.Contains("music Music; music muted, effects on", play.Show());
