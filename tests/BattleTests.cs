@@ -10,14 +10,16 @@ namespace Tests
 {
     public class BattleTests
     {
-        /// <summary>Enters a level as the Story map's Play does, and taps the fight button once the talk is over.</summary>
-        public static Play Enter(int chapter, int level, string scene, bool fight = true)
+        /// <summary>Enters a level from the Story map's Play, and taps the fight button once the talk is over.</summary>
+        public static Play Enter(int chapter, int order, string scene, bool fight = true)
         {
             Play play = new Play();
-            LevelData.chapter = chapter;
-            LevelData.currentLevel = level;
-            SceneManager.LoadScene(scene);
+            play.Press("MenuManager.StoryMode");
             play.Wait(0.1f);
+            play.Press("LevelManager1.Chapter" + new[] { "One", "Two", "Three", "Four" }[chapter - 1] + "Button " + (order - 1));
+            play.Press("LevelManager1.Play");
+            play.Wait(0.1f);
+            Assert.Equal(scene, play.Scene);
             if (fight)
             {
                 play.Wait(10);
@@ -146,6 +148,8 @@ namespace Tests
             Assert.Equal((25, 3), (PlayerData.playerOneHealth, PlayerData.playerTwoAttack));
             play.Press("ChapterOneAttackManager.NextLevel");
             Assert.Equal("Story", play.Scene);
+            play.Wait(0.1f);
+            Assert.Contains("1-2 [button]", play.Show());
             Assert.True(Chapter1Data.level1);
             Assert.Equal(1000 + 1000 + balance, CoinManager.goldCoins);
             play.Restart();
