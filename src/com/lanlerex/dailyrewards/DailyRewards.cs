@@ -50,6 +50,8 @@ namespace com.lanlerex.dailyrewards {
         void Update()
         {
             timer = timer.AddSeconds(Time.deltaTime);
+            //keeps diff and the available day in step with the timer, for the countdown
+            CheckRewards();
         }
 
         public void CheckRewards()
