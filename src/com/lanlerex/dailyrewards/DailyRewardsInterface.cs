@@ -199,8 +199,8 @@ namespace com.lanlerex.dailyrewards {
         }
         /// <summary>
         /// Each of the forty checks tests one skin against the current draw; a miss draws again
-        /// before the next check. characterSkinWon is the skin number minus one, so it matches the
-        /// pc.player index.
+        /// before the next check, and a hit ends the draw, so one skin is won at most.
+        /// characterSkinWon is the skin number minus one, so it matches the pc.player index.
         /// </summary>
         void RandomCharacterSkin()
         {
@@ -210,236 +210,275 @@ namespace com.lanlerex.dailyrewards {
                 
                 SkinData.skin1 = true; //unlock specific skin
                 characterSkinWon = 0; //and get its possitive in the array
+                return;
             }
             else characterSkin = Random.Range(1, 40);
             if (characterSkin == 2 && !SkinData.skin2)
             {
                 SkinData.skin2 = true; 
                 characterSkinWon = 1;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
             if (characterSkin == 3 && !SkinData.skin3)
             {
                 SkinData.skin3 = true; 
                 characterSkinWon = 2;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 4 && !SkinData.skin4)
             {
                 SkinData.skin4 = true; 
                 characterSkinWon = 3;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 5 && !SkinData.skin5)
             {
                 SkinData.skin5 = true; 
                 characterSkinWon = 4;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 6 && !SkinData.skin6)
             {
                 SkinData.skin6 = true; 
                 characterSkinWon = 5;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 7 && !SkinData.skin7)
             {
                 SkinData.skin7 = true; 
                 characterSkinWon = 6;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 8 && !SkinData.skin8)
             {
                 SkinData.skin8 = true; 
                 characterSkinWon = 7;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 9 && !SkinData.skin9)
             {
                 SkinData.skin9 = true; 
                 characterSkinWon = 8;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 10 && !SkinData.skin10)
             {
                 SkinData.skin10 = true; 
                 characterSkinWon = 9;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 11 && !SkinData.skin11)
             {
                 SkinData.skin11 = true; 
                 characterSkinWon = 10;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 12 && !SkinData.skin12)
             {
                 SkinData.skin12 = true; 
                 characterSkinWon = 11;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 13 && !SkinData.skin13)
             {
                 SkinData.skin13 = true; 
                 characterSkinWon = 12;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 14 && !SkinData.skin14)
             {
                 SkinData.skin14 = true; 
                 characterSkinWon = 13;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 15 && !SkinData.skin15)
             {
                 SkinData.skin15 = true; 
                 characterSkinWon = 14;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 16 && !SkinData.skin16)
             {
                 SkinData.skin16 = true; 
                 characterSkinWon = 15;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 17 && !SkinData.skin17)
             {
                 SkinData.skin17 = true; 
                 characterSkinWon = 16;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 18 && !SkinData.skin18)
             {
                 SkinData.skin18 = true; 
                 characterSkinWon = 17;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 19 && !SkinData.skin19)
             {
                 SkinData.skin19 = true; 
                 characterSkinWon = 18;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 20 && !SkinData.skin20)
             {
                 SkinData.skin20 = true; 
                 characterSkinWon = 19;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 21 && !SkinData.skin21)
             {
                 SkinData.skin21 = true; 
                 characterSkinWon = 20;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 22 && !SkinData.skin22)
             {
                 SkinData.skin22 = true; 
                 characterSkinWon = 21;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 23 && !SkinData.skin23)
             {
                 SkinData.skin23 = true; 
                 characterSkinWon = 22;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 24 && !SkinData.skin24)
             {
                 SkinData.skin24 = true; 
                 characterSkinWon = 23;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 25 && !SkinData.skin25)
             {
                 SkinData.skin25 = true; 
                 characterSkinWon = 24;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 26 && !SkinData.skin26)
             {
                 SkinData.skin26 = true; 
                 characterSkinWon = 25;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 27 && !SkinData.skin27)
             {
                 SkinData.skin27 = true; 
                 characterSkinWon = 26;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 28 && !SkinData.skin28)
             {
                 SkinData.skin28 = true; 
                 characterSkinWon = 27;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 29 && !SkinData.skin29)
             {
                 SkinData.skin29 = true; 
                 characterSkinWon = 28;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 30 && !SkinData.skin30)
             {
                 SkinData.skin30 = true; 
                 characterSkinWon = 29;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 31 && !SkinData.skin31)
             {
                 SkinData.skin31 = true; 
                 characterSkinWon = 30;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 32 && !SkinData.skin32)
             {
                 SkinData.skin32 = true; 
                 characterSkinWon = 31;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 33 && !SkinData.skin33)
             {
                 SkinData.skin33 = true; 
                 characterSkinWon = 32;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 34 && !SkinData.skin34)
             {
                 SkinData.skin34 = true; 
                 characterSkinWon = 33;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 35 && !SkinData.skin35)
             {
                 SkinData.skin35 = true; 
                 characterSkinWon = 34;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 36 && !SkinData.skin36)
             {
                 SkinData.skin36 = true; 
                 characterSkinWon = 35;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 37 && !SkinData.skin37)
             {
                 SkinData.skin37 = true; 
                 characterSkinWon = 36;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 38 && !SkinData.skin38)
             {
                 SkinData.skin38 = true; 
                 characterSkinWon = 37;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
 			if (characterSkin == 39 && !SkinData.skin39)
             {
                 SkinData.skin39 = true; 
                 characterSkinWon = 38;
+                return;
             }
-            else characterSkin = Random.Range(1, 40);
+            else characterSkin = Random.Range(1, 41); //up to 40, so skin 40 can be drawn
 			if (characterSkin == 40 && !SkinData.skin40)
             {
                 SkinData.skin40 = true; 
