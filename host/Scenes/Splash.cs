@@ -44,6 +44,11 @@ namespace Host
             return new AudioManager.Sound { name = name, music = music };
         }
 
+        static BonusItem Prize(string name, int id, float percent)
+        {
+            return new BonusItem { Name = name, ID = id, ProbabilityPercent = percent };
+        }
+
         /// <summary>The main menu: MenuManager, TopManager's coin bar, the daily rewards and the daily spin panel.</summary>
         [Scene("_Menu")]
         static void Menu()
@@ -61,6 +66,13 @@ namespace Host
             rewards.dailyRewardPrefab = tile;
             Wire(rewards);
             Under(rewards.dailyRewardsPanal, rewards.timeTillNextReward, rewards.btnClaim, rewards.btnClose, rewards.dailyRewardsGroup, rewards.panelReward);
+            Under(rewards.panelReward, rewards.txtReward);
+
+            DailySpinWheel wheel = menu.dailySpinGO.AddComponent<DailySpinWheel>();
+            wheel.bonusItems = new[] {
+                Prize("1,000 Gold Coins", 0, 30), Prize("5,000 Gold Coins", 1, 10), Prize("a Health Power Up", 2, 20),
+                Prize("a FreeSpins Power Up", 3, 20), Prize("an Attack Power Up", 4, 20) };
+            Wire(wheel);
         }
     }
 }
