@@ -85,6 +85,12 @@ namespace Tests
             play.Restart();
             Assert.Equal(waves, LevelData.endlessScore);
             Assert.True((bool)typeof(MonsterData).GetField("monster" + caught).GetValue(null));
+            play.Press("MenuManager.Enemies");
+            play.Wait(0.1f);
+            bool shown = false;
+            for (int page = 0; page < 5; page++, play.Press("EnemiesManager.ChangePage Right"))
+                shown |= play.Show().Contains("Status \"Captured\"");
+            Assert.True(shown);
         }
 
         [Fact]
