@@ -476,7 +476,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			audioManager.FadeOutMusic("BattleMusic");
 			audioManager.FadeOutMusic("LoseBGM");
 			audioManager.FadeInMusic("Music");
-			SceneManager.LoadScene ("ChapterOne");
+			SceneManager.LoadScene ("ChapterFour");
 		} else {
 			noLivesPanelRetry.SetActive (true);
 			noLivesPanel.SetActive (true);
@@ -490,7 +490,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			audioManager.FadeOutMusic("BattleMusic");
 			audioManager.FadeOutMusic("LoseBGM");
 			audioManager.FadeInMusic("Music");
-			SceneManager.LoadScene ("ChapterOne");
+			SceneManager.LoadScene ("ChapterFour");
 		} else {
 			noLivesPanelRetry.SetActive (true);
 			noLivesPanel.SetActive (true);
@@ -802,9 +802,9 @@ public class ChapterFourAttackManager : MonoBehaviour
 		audioManager.FadeInMusic("Music");
 		// Levels 76 to 100 map in order to chapter flags level1 to level25 (level minus 75). Each
 		// one marks its flag, records levelOn, saves both, and loads the Story scene. When the
-		// checked flag is already true, no scene is loaded from this method.
+		// checked flag is already true, the Story scene is loaded at the end.
 		if (LevelData.currentLevel == 76) {
-			if (Chapter2Data.level1 == false) {
+			if (Chapter4Data.level1 == false) {
 				Chapter4Data.level1 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 76;
@@ -813,7 +813,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 77) {
-			if (Chapter2Data.level2 == false) {
+			if (Chapter4Data.level2 == false) {
 				Chapter4Data.level2 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 77;
@@ -822,7 +822,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 78) {
-			if (Chapter2Data.level3 == false) {
+			if (Chapter4Data.level3 == false) {
 				Chapter4Data.level3 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 78;
@@ -831,7 +831,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 79) {
-			if (Chapter2Data.level4 == false) {
+			if (Chapter4Data.level4 == false) {
 				Chapter4Data.level4 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 79;
@@ -840,7 +840,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 80) {
-			if (Chapter2Data.level5 == false) {
+			if (Chapter4Data.level5 == false) {
 				Chapter4Data.level5 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 80;
@@ -849,7 +849,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 81) {
-			if (Chapter2Data.level6 == false) {
+			if (Chapter4Data.level6 == false) {
 				Chapter4Data.level6 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 81;
@@ -858,7 +858,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 82) {
-			if (Chapter2Data.level7 == false) {
+			if (Chapter4Data.level7 == false) {
 				Chapter4Data.level7 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 82;
@@ -867,7 +867,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 83) {
-			if (Chapter2Data.level8 == false) {
+			if (Chapter4Data.level8 == false) {
 				Chapter4Data.level8 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 83;
@@ -876,7 +876,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 84) {
-			if (Chapter2Data.level9 == false) {
+			if (Chapter4Data.level9 == false) {
 				Chapter4Data.level9 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 84;
@@ -885,7 +885,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 85) {
-			if (Chapter2Data.level10 == false) {
+			if (Chapter4Data.level10 == false) {
 				Chapter4Data.level10 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 85;
@@ -894,7 +894,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 86) {
-			if (Chapter2Data.level11 == false) {
+			if (Chapter4Data.level11 == false) {
 				Chapter4Data.level11 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 86;
@@ -903,7 +903,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 87) {
-			if (Chapter2Data.level12 == false) {
+			if (Chapter4Data.level12 == false) {
 				Chapter4Data.level12 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 87;
@@ -912,7 +912,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 88) {
-			if (Chapter2Data.level13 == false) {
+			if (Chapter4Data.level13 == false) {
 				Chapter4Data.level13 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 88;
@@ -921,7 +921,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 89) {
-			if (Chapter2Data.level14 == false) {
+			if (Chapter4Data.level14 == false) {
 				Chapter4Data.level14 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 89;
@@ -930,7 +930,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 90) {
-			if (Chapter2Data.level15 == false) {
+			if (Chapter4Data.level15 == false) {
 				Chapter4Data.level15 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 90;
@@ -939,7 +939,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 91) {
-			if (Chapter2Data.level16 == false) {
+			if (Chapter4Data.level16 == false) {
 				Chapter4Data.level16 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 91;
@@ -948,7 +948,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 92) {
-			if (Chapter2Data.level17 == false) {
+			if (Chapter4Data.level17 == false) {
 				Chapter4Data.level17 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 92;
@@ -957,7 +957,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 93) {
-			if (Chapter2Data.level18 == false) {
+			if (Chapter4Data.level18 == false) {
 				Chapter4Data.level18 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 93;
@@ -966,7 +966,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 94) {
-			if (Chapter2Data.level19 == false) {
+			if (Chapter4Data.level19 == false) {
 				Chapter4Data.level19 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 94;
@@ -975,7 +975,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 95) {
-			if (Chapter2Data.level20 == false) {
+			if (Chapter4Data.level20 == false) {
 				Chapter4Data.level20 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 95;
@@ -984,7 +984,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 96) {
-			if (Chapter2Data.level21 == false) {
+			if (Chapter4Data.level21 == false) {
 				Chapter4Data.level21 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 96;
@@ -993,7 +993,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 97) {
-			if (Chapter2Data.level22 == false) {
+			if (Chapter4Data.level22 == false) {
 				Chapter4Data.level22 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 97;
@@ -1002,7 +1002,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 98) {
-			if (Chapter2Data.level23 == false) {
+			if (Chapter4Data.level23 == false) {
 				Chapter4Data.level23 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 98;
@@ -1011,7 +1011,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 99) {
-			if (Chapter2Data.level24 == false) {
+			if (Chapter4Data.level24 == false) {
 				Chapter4Data.level24 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 99;
@@ -1020,7 +1020,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			}
 		}
 		if (LevelData.currentLevel == 100) {
-			if (Chapter2Data.level25 == false) {
+			if (Chapter4Data.level25 == false) {
 				Chapter4Data.level25 = true;
 				chapterData.Save ();
 				LevelData.levelOn = 100;
@@ -1028,5 +1028,6 @@ public class ChapterFourAttackManager : MonoBehaviour
 				SceneManager.LoadScene ("Story");
 			}
 		}
+		SceneManager.LoadScene ("Story");
 	}
 }

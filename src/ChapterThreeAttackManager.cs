@@ -493,7 +493,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             audioManager.FadeOutMusic("BattleMusic");
             audioManager.FadeOutMusic("LoseBGM");
             audioManager.FadeInMusic("Music");
-            SceneManager.LoadScene("ChapterOne");
+            SceneManager.LoadScene("ChapterThree");
         }
         else
         {
@@ -509,7 +509,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             audioManager.FadeOutMusic("BattleMusic");
             audioManager.FadeOutMusic("LoseBGM");
             audioManager.FadeInMusic("Music");
-            SceneManager.LoadScene("ChapterOne");
+            SceneManager.LoadScene("ChapterThree");
         }
         else
         {
@@ -838,7 +838,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
 
         // Each level number from 51 to 75 saves its chapter flag and level, then loads the Story
         // scene. Only the branch whose number matches the current level runs.
-        if (LevelData.currentLevel == 51 && Chapter2Data.level1 == false)
+        if (LevelData.currentLevel == 51 && Chapter3Data.level1 == false)
         {
             Chapter3Data.level1 = true;
             chapterData.Save();
@@ -848,7 +848,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 52 && Chapter2Data.level2 == false)
+        if (LevelData.currentLevel == 52 && Chapter3Data.level2 == false)
         {
             Chapter3Data.level2 = true;
             chapterData.Save();
@@ -857,7 +857,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 53 && Chapter2Data.level3 == false)
+        if (LevelData.currentLevel == 53 && Chapter3Data.level3 == false)
         {
             Chapter3Data.level3 = true;
             chapterData.Save();
@@ -866,7 +866,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 54 && Chapter2Data.level4 == false)
+        if (LevelData.currentLevel == 54 && Chapter3Data.level4 == false)
         {
             Chapter3Data.level4 = true;
             chapterData.Save();
@@ -875,7 +875,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 55 && Chapter2Data.level5 == false)
+        if (LevelData.currentLevel == 55 && Chapter3Data.level5 == false)
         {
             Chapter3Data.level5 = true;
             chapterData.Save();
@@ -884,7 +884,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 56 && Chapter2Data.level6 == false)
+        if (LevelData.currentLevel == 56 && Chapter3Data.level6 == false)
         {
             Chapter3Data.level6 = true;
             chapterData.Save();
@@ -893,7 +893,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 57 && Chapter2Data.level7 == false)
+        if (LevelData.currentLevel == 57 && Chapter3Data.level7 == false)
         {
             Chapter3Data.level7 = true;
             chapterData.Save();
@@ -902,7 +902,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 58 && Chapter2Data.level8 == false)
+        if (LevelData.currentLevel == 58 && Chapter3Data.level8 == false)
         {
             Chapter3Data.level8 = true;
             chapterData.Save();
@@ -911,7 +911,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 59 && Chapter2Data.level9 == false)
+        if (LevelData.currentLevel == 59 && Chapter3Data.level9 == false)
         {
             Chapter3Data.level9 = true;
             chapterData.Save();
@@ -920,7 +920,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 60 && Chapter2Data.level10 == false)
+        if (LevelData.currentLevel == 60 && Chapter3Data.level10 == false)
         {
             Chapter3Data.level10 = true;
             chapterData.Save();
@@ -929,7 +929,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 61 && Chapter2Data.level11 == false)
+        if (LevelData.currentLevel == 61 && Chapter3Data.level11 == false)
         {
             Chapter3Data.level11 = true;
             chapterData.Save();
@@ -938,7 +938,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 62 && Chapter2Data.level12 == false)
+        if (LevelData.currentLevel == 62 && Chapter3Data.level12 == false)
         {
             Chapter3Data.level12 = true;
             chapterData.Save();
@@ -947,7 +947,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 63 && Chapter2Data.level13 == false)
+        if (LevelData.currentLevel == 63 && Chapter3Data.level13 == false)
         {
             Chapter3Data.level13 = true;
             chapterData.Save();
@@ -956,7 +956,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 64 && Chapter2Data.level14 == false)
+        if (LevelData.currentLevel == 64 && Chapter3Data.level14 == false)
         {
             Chapter3Data.level14 = true;
             chapterData.Save();
@@ -965,7 +965,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 65 && Chapter2Data.level15 == false)
+        if (LevelData.currentLevel == 65 && Chapter3Data.level15 == false)
         {
             Chapter3Data.level15 = true;
             chapterData.Save();
@@ -974,7 +974,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 66 && Chapter2Data.level16 == false)
+        if (LevelData.currentLevel == 66 && Chapter3Data.level16 == false)
         {
             Chapter3Data.level16 = true;
             chapterData.Save();
@@ -983,7 +983,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 67 && Chapter2Data.level17 == false)
+        if (LevelData.currentLevel == 67 && Chapter3Data.level17 == false)
         {
             Chapter3Data.level17 = true;
             chapterData.Save();
@@ -992,7 +992,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 68 && Chapter2Data.level18 == false)
+        if (LevelData.currentLevel == 68 && Chapter3Data.level18 == false)
         {
             Chapter3Data.level18 = true;
             chapterData.Save();
@@ -1001,7 +1001,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 69 && Chapter2Data.level19 == false)
+        if (LevelData.currentLevel == 69 && Chapter3Data.level19 == false)
         {
             Chapter3Data.level19 = true;
             chapterData.Save();
@@ -1010,7 +1010,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 70 && Chapter2Data.level20 == false)
+        if (LevelData.currentLevel == 70 && Chapter3Data.level20 == false)
         {
             Chapter3Data.level20 = true;
             chapterData.Save();
@@ -1019,7 +1019,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 71 && Chapter2Data.level21 == false)
+        if (LevelData.currentLevel == 71 && Chapter3Data.level21 == false)
         {
             Chapter3Data.level21 = true;
             chapterData.Save();
@@ -1028,7 +1028,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 72 && Chapter2Data.level22 == false)
+        if (LevelData.currentLevel == 72 && Chapter3Data.level22 == false)
         {
             Chapter3Data.level22 = true;
             chapterData.Save();
@@ -1037,7 +1037,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 73 && Chapter2Data.level23 == false)
+        if (LevelData.currentLevel == 73 && Chapter3Data.level23 == false)
         {
             Chapter3Data.level23 = true;
             chapterData.Save();
@@ -1046,7 +1046,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 74 && Chapter2Data.level24 == false)
+        if (LevelData.currentLevel == 74 && Chapter3Data.level24 == false)
         {
             Chapter3Data.level24 = true;
             chapterData.Save();
@@ -1055,7 +1055,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             SceneManager.LoadScene("Story");
         }
 
-        if (LevelData.currentLevel == 75 && Chapter2Data.level25 == false)
+        if (LevelData.currentLevel == 75 && Chapter3Data.level25 == false)
         {
             Chapter3Data.level25 = true;
             chapterData.Save();
@@ -1063,5 +1063,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             levelData.Save();
             SceneManager.LoadScene("Story");
         }
+        // A level beaten before goes back to the story scene too.
+        SceneManager.LoadScene("Story");
     }
 }

@@ -533,7 +533,7 @@ public class ChapterTwoAttackManager : MonoBehaviour
             audioManager.FadeOutMusic("BattleMusic");
             audioManager.FadeOutMusic("LoseBGM");
             audioManager.FadeInMusic("Music");
-            SceneManager.LoadScene("ChapterOne");
+            SceneManager.LoadScene("ChapterTwo");
         }else{
             noLivesPanelRetry.SetActive(true);
             noLivesPanel.SetActive(true);
@@ -551,7 +551,7 @@ public class ChapterTwoAttackManager : MonoBehaviour
             audioManager.FadeOutMusic("BattleMusic");
             audioManager.FadeOutMusic("LoseBGM");
             audioManager.FadeInMusic("Music");
-            SceneManager.LoadScene("ChapterOne");
+            SceneManager.LoadScene("ChapterTwo");
         }else{
             noLivesPanelRetry.SetActive(true);
             noLivesPanel.SetActive(true);
@@ -906,9 +906,8 @@ public class ChapterTwoAttackManager : MonoBehaviour
         audioManager.FadeOutMusic("BattleMusic");
         audioManager.FadeOutMusic("WinBGM");
         audioManager.FadeInMusic("Music");
-        // Each chapter level plays its story scene only the first time it is beaten. The level
-        // flag is saved before the scene loads, and levelOn tells the story scene where the player
-        // stands.
+        // Each chapter level is recorded only the first time it is beaten. The level flag is saved
+        // before the scene loads, and levelOn tells the story scene where the player stands.
         if(LevelData.currentLevel == 26 && !Chapter2Data.level1)
         {
             Chapter2Data.level1 = true;
@@ -921,7 +920,7 @@ public class ChapterTwoAttackManager : MonoBehaviour
         {
             Chapter2Data.level2 = true;
             chapterData.Save();
-            LevelData.levelOn = 2627;
+            LevelData.levelOn = 27;
             levelData.Save();
             SceneManager.LoadScene("Story");
         }
@@ -1109,5 +1108,7 @@ public class ChapterTwoAttackManager : MonoBehaviour
             levelData.Save();
             SceneManager.LoadScene("Story");
         }
+        // A level beaten before goes back to the story scene too.
+        SceneManager.LoadScene("Story");
     }
 }//egl

@@ -238,27 +238,27 @@ public class ChapterTwoManager : MonoBehaviour
 
             //Dialog 1
             dialog1Sprite = LoadImagesC.textures[hero1Texture];
-            dialog1Name = "" + LoadImagesC.textures[playerOneSkin];
+            dialog1Name = "" + pc.player[playerOneSkin].name;
             dialog1Text = ("" + pc.player[playerTwoSkin].name + " Look out!");
 
             //Dialog 2
             dialog2Sprite = LoadImagesC.textures[hero2Texture];
-            dialog2Name = "" + LoadImagesC.textures[playerTwoSkin];
+            dialog2Name = "" + pc.player[playerTwoSkin].name;
             dialog2Text = ("Hey it's got a hold of my leg!! I can't get free!");
 
             //Dialog 3
             dialog3Sprite = LoadImagesC.textures[hero1Texture];
-            dialog3Name = "" + LoadImagesC.textures[playerOneSkin];
+            dialog3Name = "" + pc.player[playerOneSkin].name;
             dialog3Text = ("I've got your back, don't worry.");
 
             //Dialog 4
             dialog4Sprite = LoadImagesC.textures[hero3Texture];
-            dialog4Name = "" + LoadImagesC.textures[playerThreeSkin];
+            dialog4Name = "" + pc.player[playerThreeSkin].name;
             dialog4Text = ("Watch out for the snakes as well, they are coming from the long grass.");
 
             //Dialog 5
             dialog5Sprite = LoadImagesC.textures[hero1Texture];
-            dialog5Name = "" + LoadImagesC.textures[playerOneSkin];
+            dialog5Name = "" + pc.player[playerOneSkin].name;
             dialog5Text = ("goddamn this place...");
 
 
@@ -287,12 +287,12 @@ public class ChapterTwoManager : MonoBehaviour
 
             //Dialog 1
             dialog1Sprite = LoadImagesC.textures[hero2Texture];
-            dialog1Name = "" + LoadImagesC.textures[playerTwoSkin];
+            dialog1Name = "" + pc.player[playerTwoSkin].name;
             dialog1Text = ("This is a nice big clearing, didn't expect something like this in the forest.");
 
             //Dialog 2
             dialog2Sprite = LoadImagesC.textures[hero3Texture];
-            dialog2Name = "" + LoadImagesC.textures[playerThreeSkin];
+            dialog2Name = "" + pc.player[playerThreeSkin].name;
             dialog2Text = ("We should get a bit of rest here while there shouldn't be anything coming at us.");
 
             //Dialog 3
@@ -302,7 +302,7 @@ public class ChapterTwoManager : MonoBehaviour
 
             //Dialog 4
             dialog4Sprite = LoadImagesC.textures[hero3Texture];
-            dialog4Name = "" + LoadImagesC.textures[playerThreeSkin];
+            dialog4Name = "" + pc.player[playerThreeSkin].name;
             dialog4Text = ("Had to open my mouth didn't I!");
 
 
@@ -370,22 +370,22 @@ public class ChapterTwoManager : MonoBehaviour
 
             //Dialog 1
             dialog1Sprite = LoadImagesC.textures[hero3Texture];
-            dialog1Name = "" + LoadImagesC.textures[playerThreeSkin];
+            dialog1Name = "" + pc.player[playerThreeSkin].name;
             dialog1Text = ("Wow would you look at the size of this lake! It's massive.");
 
             //Dialog 2
             dialog2Sprite = LoadImagesC.textures[hero2Texture];
-            dialog2Name = "" + LoadImagesC.textures[playerTwoSkin];
+            dialog2Name = "" + pc.player[playerTwoSkin].name;
             dialog2Text = ("And it is completely clear, I can see to the bottom.");
 
             //Dialog 3
             dialog3Sprite = LoadImagesC.textures[hero1Texture];
-            dialog3Name = "" + LoadImagesC.textures[playerOneSkin];
+            dialog3Name = "" + pc.player[playerOneSkin].name;
             dialog3Text = ("You didn't see them frogs though did you!");
 
             //Dialog 4
             dialog4Sprite = LoadImagesC.textures[hero2Texture];
-            dialog4Name = "" + LoadImagesC.textures[playerTwoSkin];
+            dialog4Name = "" + pc.player[playerTwoSkin].name;
             dialog4Text = ("Oops, my bad...");
 
 
@@ -414,22 +414,22 @@ public class ChapterTwoManager : MonoBehaviour
 
             //Dialog 1
             dialog1Sprite = LoadImagesC.textures[hero1Texture];
-            dialog1Name = "" + LoadImagesC.textures[playerOneSkin];
+            dialog1Name = "" + pc.player[playerOneSkin].name;
             dialog1Text = ("Is it me or is the water getting a bit choppy?");
 
             //Dialog 2
             dialog2Sprite = LoadImagesC.textures[hero3Texture];
-            dialog2Name = "" + LoadImagesC.textures[playerThreeSkin];
+            dialog2Name = "" + pc.player[playerThreeSkin].name;
             dialog2Text = ("I see what you mean, it was perfectly still when we arrived.");
 
             //Dialog 3
             dialog3Sprite = LoadImagesC.textures[hero1Texture];
-            dialog3Name = "" + LoadImagesC.textures[playerOneSkin];
+            dialog3Name = "" + pc.player[playerOneSkin].name;
             dialog3Text = ("Now it's gone still again, this is very strange! What could be doing such a thing?");
 
             //Dialog 4
             dialog4Sprite = LoadImagesC.textures[hero2Texture];
-            dialog4Name = "" + LoadImagesC.textures[playerTwoSkin];
+            dialog4Name = "" + pc.player[playerTwoSkin].name;
             dialog4Text = ("Are they bubbles of water?");
 
             //Dialog 5
