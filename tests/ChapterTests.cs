@@ -1,0 +1,116 @@
+using System;
+using CSFramework;
+using Host;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class ChapterTests
+    {
+        static readonly string[] Numbers = { "", "One", "Two", "Three", "Four" };
+
+        static object Field(Component c, string name) { return c.GetType().GetField(name).GetValue(c); }
+        static void SetFlag(int chapter, int level, bool value)
+        {
+            typeof(Chapter2Data).Assembly.GetType("Chapter" + chapter + "Data").GetField("level" + level).SetValue(null, value);
+        }
+        static bool Flag(int chapter, int level)
+        {
+            return (bool)typeof(Chapter2Data).Assembly.GetType("Chapter" + chapter + "Data").GetField("level" + level).GetValue(null);
+        }
+
+        /// <summary>Wins the fight with a strong hero, then presses NextLevel on the win screen.</summary>
+        static void WinAndGoOn(Play play, int chapter)
+        {
+            Component fight = GameHost.Find("Chapter" + Numbers[chapter] + "AttackManager");
+            PlayerData.playerOneAttack = 5000;
+            BattleTests.SpinUntil(play, () => ((GameObject)Field(fight, "winScreen")).activeInHierarchy);
+            play.Press(fight.GetType().Name + ".NextLevel");
+            play.Wait(0.1f);
+        }
+
+        [Theory]
+        [InlineData(2, "3-1")]
+        [InlineData(3, "4-1")]
+        [InlineData(4, "5-1")]
+        public void LastLevelOfAChapterIsFoughtWithItsOwnBetAndOpensTheNext(int chapter, string next)
+        {
+            using Play play = BattleTests.Enter(chapter, 25, "Chapter" + Numbers[chapter], fight: false);
+            Component level = GameHost.Find("Chapter" + Numbers[chapter] + "Manager");
+            play.Wait(10);
+            Assert.Contains("Name \"" + Field(level, "dialog1Name") + "\"", play.Show());
+            Assert.Equal("", play.Host.Execute("tap fightButton"));
+            Assert.Contains("Balance " + Field(level, "levelCoins"), play.Show());
+            play.Press("CustomSlot.SetBet 10");
+            Assert.Equal(10, level.GetType().Assembly.GetType("Chapter" + Numbers[chapter] + "AttackManager").GetField("betSize").GetValue(null));
+            long gold = CoinManager.goldCoins + (int)Field(level, "levelCoinsWin");
+            WinAndGoOn(play, chapter);
+            Assert.Equal("Story", play.Scene);
+            Assert.Equal(gold + GameInfo.staticBalance, CoinManager.goldCoins);
+            Assert.Contains(next + " [button]", play.Show());
+            play.Restart();
+            Assert.True(Flag(chapter, 25));
+        }
+
+        [Theory]
+        [InlineData(3)]
+        [InlineData(4)]
+        public void ChaptersThreeAndFourRecordTheirLevelsOnceChapterTwoIsCleared(int chapter)
+        {
+            using Play play = BattleTests.Enter(chapter, 1, "Chapter" + Numbers[chapter]);
+            SetFlag(2, 1, true);
+            WinAndGoOn(play, chapter);
+            Assert.Equal("Story", play.Scene);
+            Assert.True(Flag(chapter, 1));
+        }
+
+        [Theory]
+        [InlineData(2)]
+        [InlineData(3)]
+        [InlineData(4)]
+        public void RetriesReloadTheirOwnChapter(int chapter)
+        {
+            string scene = "Chapter" + Numbers[chapter];
+            using Play play = BattleTests.Enter(chapter, 1, scene);
+            play.Press(scene + "AttackManager.RetryMenu");
+            play.Wait(0.1f);
+            Assert.Equal(scene, play.Scene);
+            play.Press(scene + "AttackManager.RetryEndGame");
+            play.Wait(0.1f);
+            Assert.Equal(scene, play.Scene);
+            Assert.Equal(2, LifeData.lives);
+        }
+
+        [Theory]
+        [InlineData(2)]
+        [InlineData(3)]
+        [InlineData(4)]
+        public void AReplayedLevelGoesBackToStory(int chapter)
+        {
+            using Play play = BattleTests.Enter(chapter, 1, "Chapter" + Numbers[chapter]);
+            SetFlag(chapter, 1, true);
+            WinAndGoOn(play, chapter);
+            Assert.Equal("Story", play.Scene);
+        }
+
+        [Fact]
+        public void ChapterTwoRecordsLevel27AsTheLevelOn()
+        {
+            using Play play = BattleTests.Enter(2, 2, "ChapterTwo");
+            WinAndGoOn(play, 2);
+            play.Restart();
+            Assert.Equal(27, LevelData.levelOn);
+        }
+
+        [Fact]
+        public void ChapterTwoSpeakersAreNamedFromThePlayersTable()
+        {
+            using Play play = BattleTests.Enter(2, 3, "ChapterTwo", fight: false);
+            play.Wait(10);
+            Assert.Contains("Name \"Player 1\"", play.Show());
+            Assert.Contains("Name \"Player 3\"", play.Show());
+            Assert.DoesNotContain("Name \"00", play.Show());
+        }
+    }
+}
