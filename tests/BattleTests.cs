@@ -11,7 +11,7 @@ namespace Tests
     public class BattleTests
     {
         /// <summary>Enters a level from the Story map's Play, and taps the fight button once the talk is over.</summary>
-        public static Play Enter(int chapter, int order, string scene, bool fight = true)
+        internal static Play Enter(int chapter, int order, string scene, bool fight = true)
         {
             Play play = new Play();
             play.Press("MenuManager.StoryMode");
@@ -29,7 +29,7 @@ namespace Tests
         }
 
         /// <summary>Spins until the condition holds.</summary>
-        public static void SpinUntil(Play play, Func<bool> done)
+        internal static void SpinUntil(Play play, Func<bool> done)
         {
             for (int i = 0; i < 300 && !done(); i++)
             {

@@ -25,6 +25,8 @@ namespace Tests
         {
             Component fight = GameHost.Find("Chapter" + Numbers[chapter] + "AttackManager");
             PlayerData.playerOneAttack = 5000;
+            Component level = GameHost.Find("Chapter" + Numbers[chapter] + "Manager");
+            level.GetType().GetField("enemyAttackPower").SetValue(level, 0);
             BattleTests.SpinUntil(play, () => ((GameObject)Field(fight, "winScreen")).activeInHierarchy);
             play.Press(fight.GetType().Name + ".NextLevel");
             play.Wait(0.1f);

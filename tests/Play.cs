@@ -15,6 +15,7 @@ namespace Tests
 
         public Play(bool toMenu = true)
         {
+            UnityEngine.Random.InitState(Saves.GetHashCode());
             Host = new GameHost(Saves);
             if (toMenu) Wait(2.1f);
         }
