@@ -85,6 +85,9 @@ namespace Tests
             string start = play.Show();
             SpinUntil(play, () => !play.Show().Contains("heroHealthText \"60/60\"") && !play.Show().Contains(fight.enemyHealthText.text.Split('/')[1] + "/"));
             Assert.NotEqual(1000, GameInfo.staticBalance);
+            SpinUntil(play, () => play.Show().Contains("textHint \"WIN\""));
+            play.Wait(1.1f);
+            Assert.DoesNotContain("EffectMoney(Clone)", play.Show());
 
             ItemData.healAll = 1; ItemData.doubleAttack = 1; ItemData.freeSpins = 1;
             play.Press("ChapterOneAttackManager.HealPowerUp");
