@@ -48,8 +48,7 @@ namespace Host
         /// <summary>A template object kept under the inactive prefab holder.</summary>
         public static GameObject Prefab(string name)
         {
-            GameObject holder = GameObject.Find(PrefabHolder);
-            if (holder == null) holder = Engine.AllObjects.FirstOrDefault(o => o.name == PrefabHolder) ?? Obj(PrefabHolder, null, false);
+            GameObject holder = Engine.AllObjects.FirstOrDefault(o => o.name == PrefabHolder) ?? Obj(PrefabHolder, null, false);
             return Obj(name, holder.transform);
         }
 

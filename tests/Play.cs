@@ -13,12 +13,7 @@ namespace Tests
         public readonly string Saves = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
         public GameHost Host;
 
-        public Play(bool toMenu = true)
-        {
-            UnityEngine.Random.InitState(Saves.GetHashCode());
-            Host = new GameHost(Saves);
-            if (toMenu) Wait(2.1f);
-        }
+        public Play(bool toMenu = true) { Restart(toMenu); }
 
         /// <summary>Starts the program again on the same save folder.</summary>
         public void Restart(bool toMenu = true)

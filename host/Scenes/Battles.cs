@@ -22,8 +22,9 @@ namespace Host
         /// as the inspector would: the bet sets the attack manager's betSize, a win calls HeroAttack
         /// and shows the win pop-up, a loss calls EnemyAttack, a bonus shows bonusZone, a balance
         /// that can't pay the bet calls EndGameCheck(1), and the balance starts at levelCoins.
+        /// Returns the attack manager.
         /// </summary>
-        static void Battle(Type managerType, Type attackType)
+        static Component Battle(Type managerType, Type attackType)
         {
             Component manager = Obj(managerType.Name).AddComponent(managerType);
             CustomSlot slot = Root<CustomSlot>("Slot");
@@ -57,6 +58,7 @@ namespace Host
             slot.onLose = () => Engine.Call(attack, "EnemyAttack");
             slot.onBonus = () => bonusZone.SetActive(true);
             slot.onOutOfCoins = () => Engine.Call(attack, "EndGameCheck", 1);
+            return attack;
         }
 
         /// <summary>A speech bubble template: an image with the line's text first and the speaker's name second.</summary>

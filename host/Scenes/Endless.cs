@@ -12,8 +12,7 @@ namespace Host
         [Scene("_Endless")]
         static void Endless()
         {
-            Battle(typeof(EndlessManager), typeof(EndlessAttackManager));
-            ((EndlessAttackManager)GameHost.Find("EndlessAttackManager")).monsterSeen = new List<int>();
+            ((EndlessAttackManager)Battle(typeof(EndlessManager), typeof(EndlessAttackManager))).monsterSeen = new List<int>();
         }
     }
 }
