@@ -80,7 +80,7 @@ namespace Host
                 : new[] { Convert.ChangeType(words.Length > 1 ? words[1] : "", ps[0].ParameterType, CultureInfo.InvariantCulture) };
             int errors = Engine.Errors.Count;
             Engine.Call(c, names[1], args);
-            Engine.Step();
+            Frame();
             return Engine.Errors.Count > errors ? "Error: " + Engine.Errors[errors].Message : "";
         }
 
@@ -91,8 +91,16 @@ namespace Host
             foreach (IPointerDownHandler h in go.GetComponents<IPointerDownHandler>()) h.OnPointerDown(new PointerEventData());
             Button button = go.GetComponent<Button>();
             if (button != null && button.interactable) button.onClick.Invoke();
-            Engine.Step();
+            Frame();
             return "";
+        }
+
+        /// <summary>The frame of the input; a scene it loads also runs its first frame (Start, then Update), the first the player sees.</summary>
+        static void Frame()
+        {
+            int loads = Engine.SceneLoads;
+            Engine.Step();
+            if (Engine.SceneLoads != loads) Engine.Step();
         }
 
         /// <summary>The first component of that type name in the scene, shown or hidden.</summary>

@@ -60,7 +60,7 @@ namespace Host
         }
 
         /// <summary>Moves the named fields' parts of a script into a panel; names it lacks are passed over.</summary>
-        public static void Under(GameObject panel, Component owner, params string[] fields)
+        public static void UnderFields(GameObject panel, Component owner, params string[] fields)
         {
             if (panel == null) return;
             foreach (string name in fields)

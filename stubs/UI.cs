@@ -23,7 +23,9 @@ namespace UnityEngine.UI
 
     public class Text : Graphic
     {
-        public string text { get; set; } = "";
+        string content = "";
+        /// <summary>Keeps "" when given null, as Unity's Text does.</summary>
+        public string text { get { return content; } set { content = value ?? ""; } }
         public int fontSize { get; set; } = 14;
     }
 

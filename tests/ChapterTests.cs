@@ -55,16 +55,20 @@ namespace Tests
             Assert.True(Flag(chapter, 25));
         }
 
+        /// <summary>Levels 3-4 and 4-9 fill fewer lines than the bubbles their talk shows.</summary>
         [Theory]
-        [InlineData(3)]
-        [InlineData(4)]
-        public void ChaptersThreeAndFourRecordTheirLevelsOnceChapterTwoIsCleared(int chapter)
+        [InlineData(3, 4)]
+        [InlineData(4, 9)]
+        public void ChaptersThreeAndFourRecordTheirLevelsOnceChapterTwoIsCleared(int chapter, int order)
         {
-            using Play play = BattleTests.Enter(chapter, 1, "Chapter" + Numbers[chapter]);
+            using Play play = BattleTests.Enter(chapter, order, "Chapter" + Numbers[chapter], fight: false);
+            play.Wait(10);
+            Assert.Contains("Dialog", play.Host.Execute("show"));
+            Assert.Equal("", play.Host.Execute("tap fightButton"));
             SetFlag(2, 1, true);
             WinAndGoOn(play, chapter);
             Assert.Equal("Story", play.Scene);
-            Assert.True(Flag(chapter, 1));
+            Assert.True(Flag(chapter, order));
         }
 
         [Theory]

@@ -39,6 +39,7 @@ namespace Tests
             play.Press("CharacterStatsManager.CloseNotEnough");
             play.Press("CharacterStatsManager.CloseBoostScreen");
             Assert.Contains("notEnough (hidden)", play.Show());
+            Assert.DoesNotContain("notEnoughText", play.Show());
             Assert.Contains("boostPanel (hidden)", play.Show());
             play.Press("CharacterStatsManager.MainMenu");
             play.Wait(0.1f);
@@ -73,6 +74,7 @@ namespace Tests
             Assert.Contains("characterInfoPanel (hidden)", play.Show());
             play.Press("SkinManager.CharacterSelect 23");
             Assert.Contains("unlocked\n", play.Show().Replace("\r", ""));
+            Assert.DoesNotContain("price \"", play.Show());
             play.Press("SkinManager.ChangeSkinSpirte");
             Assert.Contains("characterTwo [image 023]", play.Show());
             Assert.Contains("characterSelection (hidden)", play.Show());
@@ -99,6 +101,9 @@ namespace Tests
             using Play play = Open("Enemies", setUp: () => MonsterData.monster2 = MonsterData.monster73 = true);
             Assert.Contains("Slot 1 [image 008, dimmed] [button]\n    Status \"Not captured\"", play.Show().Replace("\r", ""));
             Assert.Contains("Slot 2 [image 009] [button]\n    Status \"Captured\"", play.Show().Replace("\r", ""));
+            Assert.Equal("", play.Host.Execute("tap Slot 2"));
+            Assert.Contains("enemyAvatar [image 009]\n    enemyName \"Monster 2\"", play.Show().Replace("\r", ""));
+            play.Press("EnemiesManager.EnemyInformationClose");
             Assert.DoesNotContain("tutorial (hidden)", play.Show());
             play.Press("EnemiesTutorial.Close");
             for (int i = 0; i < 5; i++) play.Press("EnemiesManager.ChangePage Right");
@@ -106,7 +111,7 @@ namespace Tests
             Assert.Contains("Slot 9 [image 137] [button]\n    Status \"Captured\"\n  Slot 10 (hidden)", play.Show().Replace("\r", ""));
             Assert.Contains("next [button, off]", play.Show());
             play.Press("EnemiesManager.EnemyInformation 72");
-            Assert.Contains("enemyAvatar [image 072]\n    enemyName \"Monster 73\"\n    enemyInformation \"Monster 73 information\"", play.Show().Replace("\r", ""));
+            Assert.Contains("enemyAvatar [image 137]\n    enemyName \"Monster 73\"\n    enemyInformation \"Monster 73 information\"", play.Show().Replace("\r", ""));
             play.Press("EnemiesManager.EnemyInformationClose");
             play.Press("EnemiesManager.ChangePage Left");
             Assert.Contains("enemyInformationPanel (hidden)", play.Show());

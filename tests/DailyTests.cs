@@ -44,6 +44,7 @@ namespace Tests
             Assert.Contains("panelReward (hidden)", play.Show());
             play.Press("DailyRewardsInterface.Close");
             Assert.Contains("dailyRewardsPanal (hidden)", play.Show());
+            Assert.DoesNotContain("You have just been given", play.Show());
             play.Restart();
             play.Press("DailyRewardsInterface.Open");
             Assert.Equal(2000, CoinManager.goldCoins);
@@ -83,10 +84,8 @@ namespace Tests
                 bool[] before = Skins();
                 DayNineAvailable();
                 play.Press("DailyRewardsInterface.OnClaimClick");
-                int[] won = Enumerable.Range(0, 40).Where(i => Skins()[i] && !before[i]).ToArray();
-                Assert.True(won.Length <= 1, "skins won at once: " + string.Join(", ", won.Select(i => i + 1)));
-                if (won.Length == 1)
-                    Assert.Contains("given\\nPlayer " + (won[0] + 1) + "'s\\nCharacter Skin", play.Show());
+                int won = Enumerable.Range(0, 40).Single(i => Skins()[i] && !before[i]);
+                Assert.Contains("given\\nPlayer " + (won + 1) + "'s\\nCharacter Skin", play.Show());
             }
             play.Press("DailyRewardsInterface.OnAdvanceDayClick");
             Assert.Equal(("1", 0), Tiles(play));
@@ -98,19 +97,17 @@ namespace Tests
         }
 
         [Fact]
-        public void DayNineCanWinSkinForty()
+        public void DayNineGivesTheLastLockedSkinAndEndsWhenAllAreOwned()
         {
             using Play play = new Play();
             play.Press("DailyRewardsInterface.Open");
             for (int n = 1; n < 40; n++) typeof(SkinData).GetField("skin" + n).SetValue(null, true);
-            UnityEngine.Random.InitState(40);
-            for (int round = 0; round < 400 && !SkinData.skin40; round++)
-            {
-                DayNineAvailable();
-                play.Press("DailyRewardsInterface.OnClaimClick");
-            }
+            DayNineAvailable();
+            play.Press("DailyRewardsInterface.OnClaimClick");
             Assert.True(SkinData.skin40);
             Assert.Contains("given\\nPlayer 40's\\nCharacter Skin", play.Show());
+            DayNineAvailable();
+            play.Press("DailyRewardsInterface.OnClaimClick");
             play.Restart();
             Assert.True(SkinData.skin40);
         }

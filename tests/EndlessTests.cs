@@ -20,6 +20,9 @@ namespace Tests
 
         static EndlessAttackManager Fight() { return (EndlessAttackManager)GameHost.Find("EndlessAttackManager"); }
 
+        /// <summary>The sprite name of a monster's picture, from its Texture in the monsters table.</summary>
+        static string Picture(int monster) { return MonsterContainer.Load("monsters").monsters[monster].textureID.ToString("000"); }
+
         [Fact]
         public void HeroesAndOpeningLinesThenTheFightButton()
         {
@@ -45,7 +48,7 @@ namespace Tests
             Enter(play);
             EndlessAttackManager fight = Fight();
             Assert.Equal(3, fight.monsterSeen.Count);
-            Assert.Equal(fight.monsterSeen[0].ToString("000"), fight.enemy1.sprite.name);
+            Assert.Equal(Picture(fight.monsterSeen[0]), fight.enemy1.sprite.name);
             Assert.NotNull(fight.gameBackground.sprite);
             play.Press("CustomSlot.SetBet 2");
             Assert.Equal(2, EndlessAttackManager.betSize);
@@ -53,7 +56,7 @@ namespace Tests
             PlayerData.playerOneAttack = 500;
             SpinUntil(play, () => fight.enemyHealthText.text == "150/150");
             Assert.Equal(6, fight.monsterSeen.Count);
-            Assert.Equal(fight.monsterSeen[5].ToString("000"), fight.enemy3.sprite.name);
+            Assert.Equal(Picture(fight.monsterSeen[5]), fight.enemy3.sprite.name);
             float health = fight.heroHealthSlider.value;
             PlayerData.playerOneAttack = 0;
             SpinUntil(play, () => fight.heroHealthSlider.value < health);
@@ -76,7 +79,7 @@ namespace Tests
             Assert.Equal(waves, LevelData.endlessScore);
             int caught = int.Parse(Regex.Match(fight.caughtText.text, "Capture A\nMonster (\\d+)$").Groups[1].Value);
             Assert.Contains(caught - 1, fight.monsterSeen);
-            Assert.Contains("caughtMonster [image " + (caught - 1).ToString("000") + "]", play.Show());
+            Assert.Contains("caughtMonster [image " + Picture(caught - 1) + "]", play.Show());
             play.Press("EndlessAttackManager.CloseCaughtPanel");
             Assert.Contains("caughtPanel (hidden)", play.Show());
             play.Press("EndlessAttackManager.Retry");

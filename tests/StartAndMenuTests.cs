@@ -39,6 +39,8 @@ namespace Tests
             Assert.Contains("Game Data Already Loaded", play.Host.Log);
             Assert.Equal(4321, CoinManager.goldCoins);
             Assert.Contains("coins \"4,321\"", play.Show());
+            play.Press("MenuManager.TheShop");
+            Assert.Contains("coins \"4,321\"", play.Show());
         }
 
         [Fact]

@@ -14,7 +14,7 @@ namespace Host
             Battle(typeof(ChapterOneManager), typeof(ChapterOneAttackManager));
             GameTutorial tutorial = Root<GameTutorial>();
             Wire(tutorial, "tutorial1");
-            Under(tutorial.tutorial, tutorial, "tutorial1", "tutorial2", "tutorial3", "tutorial4", "tutorial5", "tutorial6", "tutorial7", "tutorial8");
+            UnderFields(tutorial.tutorial, tutorial, "tutorial1", "tutorial2", "tutorial3", "tutorial4", "tutorial5", "tutorial6", "tutorial7", "tutorial8");
         }
 
         /// <summary>
@@ -75,17 +75,17 @@ namespace Host
         static void Panels(Component attack)
         {
             GameObject Field(string name) { return (GameObject)attack.GetType().GetField(name)?.GetValue(attack); }
-            Under(Field("endGameScreen"), attack, "winScreen", "loseScreen", "caughtPanel");
-            Under(Field("winScreen"), attack, "endScreenP1", "endScreenP2", "endScreenP3", "p1Health", "p1Attack", "p1Level", "p2Health", "p2Attack", "p2Level",
+            UnderFields(Field("endGameScreen"), attack, "winScreen", "loseScreen", "caughtPanel");
+            UnderFields(Field("winScreen"), attack, "endScreenP1", "endScreenP2", "endScreenP3", "p1Health", "p1Attack", "p1Level", "p2Health", "p2Attack", "p2Level",
                 "p3Health", "p3Attack", "p3Level", "p1Slider", "p2Slider", "p3Slider", "coinsWon", "levelCoinsWon", "totalCoins");
-            Under(Field("loseScreen"), attack, "p1Lose", "p2Lose", "p3Lose", "loseText", "noLivesPanelRetry");
-            Under(Field("noLivesPanelRetry"), attack, "noAdsRetry");
-            Under(Field("noAdsRetry"), attack, "noAdsRetryText");
-            Under(Field("noAds"), attack, "noAdsText");
-            Under(Field("noLivesPanel"), attack, "noAds");
-            Under(Field("bonusZone"), attack, "bonusEnemy1", "bonusEnemy2", "bonusEnemy3");
-            Under(Field("inGameMenuPanel"), attack, "audioOn", "audioOff", "SFXOn", "SFXOff");
-            Under(Field("caughtPanel"), attack, "caughtMonster", "caughtText");
+            UnderFields(Field("loseScreen"), attack, "p1Lose", "p2Lose", "p3Lose", "loseText", "noLivesPanelRetry");
+            UnderFields(Field("noLivesPanelRetry"), attack, "noAdsRetry");
+            UnderFields(Field("noAdsRetry"), attack, "noAdsRetryText");
+            UnderFields(Field("noAds"), attack, "noAdsText");
+            UnderFields(Field("noLivesPanel"), attack, "noAds");
+            UnderFields(Field("bonusZone"), attack, "bonusEnemy1", "bonusEnemy2", "bonusEnemy3");
+            UnderFields(Field("inGameMenuPanel"), attack, "audioOn", "audioOff", "SFXOn", "SFXOff");
+            UnderFields(Field("caughtPanel"), attack, "caughtMonster", "caughtText");
         }
     }
 }

@@ -21,6 +21,8 @@ namespace Host
                 GameObject slot = Obj("Slot " + (i + 1), enemies.transform);
                 enemies.characterPlaceholder[i] = slot.AddComponent<Image>();
                 enemies.enemyButtons[i] = slot.AddComponent<Button>();
+                int first = i; // the first page's buttons are joined in the inspector; ChangePage joins the others
+                enemies.enemyButtons[i].onClick.AddListener(() => enemies.EnemyInformation(first));
                 enemies.enemyText[i] = Obj("Status", slot.transform).AddComponent<Text>();
                 if (i >= 9) enemies.characterPlaceholdersWeDontNeed[i - 9] = slot;
             }

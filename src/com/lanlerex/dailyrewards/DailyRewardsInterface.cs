@@ -199,7 +199,8 @@ namespace com.lanlerex.dailyrewards {
         }
         /// <summary>
         /// Each of the forty checks tests one skin against the current draw; a miss draws again
-        /// before the next check, and a hit ends the draw, so one skin is won at most.
+        /// before the next check, and a hit ends the draw, so one skin is won at most. If all forty
+        /// checks miss, the draw starts again while any skin is still locked.
         /// characterSkinWon is the skin number minus one, so it matches the pc.player index.
         /// </summary>
         void RandomCharacterSkin()
@@ -483,8 +484,16 @@ namespace com.lanlerex.dailyrewards {
             {
                 SkinData.skin40 = true; 
                 characterSkinWon = 39;
+                return;
             }
             else characterSkin = Random.Range(1, 40);
+            // Every check missed: draw again while a skin is still locked.
+            if (!(SkinData.skin1 && SkinData.skin2 && SkinData.skin3 && SkinData.skin4 && SkinData.skin5 && SkinData.skin6 && SkinData.skin7 && SkinData.skin8 &&
+                  SkinData.skin9 && SkinData.skin10 && SkinData.skin11 && SkinData.skin12 && SkinData.skin13 && SkinData.skin14 && SkinData.skin15 && SkinData.skin16 &&
+                  SkinData.skin17 && SkinData.skin18 && SkinData.skin19 && SkinData.skin20 && SkinData.skin21 && SkinData.skin22 && SkinData.skin23 && SkinData.skin24 &&
+                  SkinData.skin25 && SkinData.skin26 && SkinData.skin27 && SkinData.skin28 && SkinData.skin29 && SkinData.skin30 && SkinData.skin31 && SkinData.skin32 &&
+                  SkinData.skin33 && SkinData.skin34 && SkinData.skin35 && SkinData.skin36 && SkinData.skin37 && SkinData.skin38 && SkinData.skin39 && SkinData.skin40))
+                RandomCharacterSkin();
 
         }
 		public void Open(){
