@@ -84,7 +84,8 @@ namespace Tests
                 bool[] before = Skins();
                 DayNineAvailable();
                 play.Press("DailyRewardsInterface.OnClaimClick");
-                int won = Enumerable.Range(0, 40).Single(i => Skins()[i] && !before[i]);
+                bool[] after = Skins();
+                int won = Enumerable.Range(0, 40).Single(i => after[i] && !before[i]);
                 Assert.Contains("given\\nPlayer " + (won + 1) + "'s\\nCharacter Skin", play.Show());
             }
             play.Press("DailyRewardsInterface.OnAdvanceDayClick");
