@@ -252,7 +252,7 @@ public class ChapterFourAttackManager : MonoBehaviour
 			EndGameCheck (0);
 			// Accepting and declining both set usedLastMinHeal, so the heal is offered at most
 			// once per battle.
-			if (!usedLastMinHeal) {
+			if (!usedLastMinHeal && !gameEnd) {
 				// The threshold is 10% of starting health. For example, 300 starting health offers
 				// the heal at 30 or below, and only while the spin balance is above 1500.
 				float f = (startingHeroHealth / 100) * 10;
@@ -264,12 +264,13 @@ public class ChapterFourAttackManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Flashes all three sprites of the side that was hit. The attacked1..3 fields are shared, so a
-	/// second flash started mid-flash redirects the first one to the new side.
+	/// Flashes all three sprites of the side that was hit. Each flash keeps its own targets, so a
+	/// second flash started mid-flash leaves the first one's side alone.
 	/// </summary>
 	IEnumerator Attacked (string who)
 	{
 		int flashes = 6;
+		Image attacked1 = null, attacked2 = null, attacked3 = null;
 		if (who == "player") {
 			attacked1 = hero1;
 			attacked2 = hero2;

@@ -258,7 +258,7 @@ public class ChapterOneAttackManager : MonoBehaviour
             heroHealthText.text = string.Empty + heroHealth.ToString("F0") + "/" + startingHeroHealth.ToString("F0");
             heroHealthSlider.value = heroHealth;
             EndGameCheck(0);
-            if(usedLastMinHeal == false)
+            if(usedLastMinHeal == false && gameEnd == false)
             {
                 // The last-minute heal is offered once health falls to 10% of the starting total
                 // or lower, and only while the session balance exceeds 1500, which is the amount
@@ -277,6 +277,8 @@ public class ChapterOneAttackManager : MonoBehaviour
         // Six toggles of 0.1 seconds each, three hidden and three shown, about 0.6 seconds in all,
         // ending visible when starting from alpha 1.
         int flashes = 6;
+        // Local targets: a flash of the other side started meanwhile keeps its own.
+        Image attacked1 = null, attacked2 = null, attacked3 = null;
         if(who == "player")
         {
             attacked1 = hero1;

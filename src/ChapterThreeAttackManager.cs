@@ -245,7 +245,7 @@ public class ChapterThreeAttackManager : MonoBehaviour
             heroHealthSlider.value = heroHealth;
             EndGameCheck(0);
 
-            if (usedLastMinHeal == false)
+            if (usedLastMinHeal == false && gameEnd == false)
             {
                 // The offer threshold is 10% of the team's starting health. For example, a start
                 // of 300 gives 30, so the heal button appears once health falls to 30 or below.
@@ -264,6 +264,8 @@ public class ChapterThreeAttackManager : MonoBehaviour
     IEnumerator Attacked(string who)
     {
         var flashes = 6;
+        // Local targets: a flash of the other side started meanwhile keeps its own.
+        Image attacked1 = null, attacked2 = null, attacked3 = null;
         if (who == "player")
         {
             attacked1 = hero1;

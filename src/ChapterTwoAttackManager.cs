@@ -288,7 +288,7 @@ public class ChapterTwoAttackManager : MonoBehaviour
         //---------CHECK WINNER
             EndGameCheck(0); //checks if game is over by winner = 0 / loser = 1
         //---------CHECK IF LAST MIN HEAL GONE
-            if(!usedLastMinHeal)
+            if(!usedLastMinHeal && !gameEnd)
             {
                 // Threshold is 10% of the starting pool, e.g. 30 when the pool started at 300.
                 float tenPercentHp = (startingHeroHealth/100) * 10;
@@ -310,6 +310,8 @@ public class ChapterTwoAttackManager : MonoBehaviour
         // Each pass toggles the alpha once, so 6 passes make three blinks over about 0.6 seconds
         // at 0.1 s per step.
         int flashes = 6;
+        // Local targets: a flash of the other side started meanwhile keeps its own.
+        Image attacked1 = null, attacked2 = null, attacked3 = null;
 
         if(who == "player")
         {

@@ -254,7 +254,7 @@ public class EndlessAttackManager : MonoBehaviour
 			// the game first.
 			EndGameCheck(0);
 
-			if(!usedLastMinHeal)
+			if(!usedLastMinHeal && !gameEnd)
 			{
 				// The threshold is 10% of full health. For example, 300 max health gives 30.
 				float lastMinHealAllow = startingHeroHealth / 100 * 10;
@@ -275,6 +275,8 @@ public class EndlessAttackManager : MonoBehaviour
 	IEnumerator Attacked(string who)
 	{
 		int flashes = 6; 
+		// Local targets: a flash of the other side started meanwhile keeps its own.
+		Image attacked1 = null, attacked2 = null, attacked3 = null;
 
 		if(who == "player")
 		{

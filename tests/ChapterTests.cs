@@ -100,6 +100,32 @@ namespace Tests
             Assert.Equal("Story", play.Scene);
         }
 
+        /// <summary>Chapter 0 is endless mode.</summary>
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        [InlineData(2)]
+        [InlineData(3)]
+        [InlineData(4)]
+        public void FlashesOfBothSidesEndShownAndAKillingHitOffersNoHeal(int chapter)
+        {
+            Play play = chapter == 0 ? new Play() : BattleTests.Enter(chapter, 1, "Chapter" + Numbers[chapter]);
+            using (play)
+            {
+                if (chapter == 0) EndlessTests.Enter(play);
+                string fight = chapter == 0 ? "EndlessAttackManager" : "Chapter" + Numbers[chapter] + "AttackManager";
+                play.Press(fight + ".HeroAttack");
+                play.Press(fight + ".EnemyAttack");
+                play.Wait(1);
+                Assert.DoesNotMatch("(hero|enemy)[123] \\[image \\d+, dimmed", play.Show());
+                GameInfo.staticBalance = 5000;
+                play.Press("CustomSlot.SetBet 1000");
+                play.Press(fight + ".EnemyAttack");
+                Assert.True(((GameObject)Field(GameHost.Find(fight), "loseScreen")).activeInHierarchy);
+                Assert.False(((GameObject)Field(GameHost.Find(fight), "lastMinHeal")).activeSelf);
+            }
+        }
+
         [Fact]
         public void ChapterTwoRecordsLevel27AsTheLevelOn()
         {

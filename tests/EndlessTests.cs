@@ -9,7 +9,7 @@ namespace Tests
     public class EndlessTests
     {
         /// <summary>Enters endless mode from the menu; setUp changes the level before the fight starts; then taps the fight button once the talk is over.</summary>
-        static void Enter(Play play, Action<EndlessManager> setUp = null)
+        internal static void Enter(Play play, Action<EndlessManager> setUp = null)
         {
             play.Press("MenuManager.EndlessMode");
             Assert.Equal("_Endless", play.Scene);
