@@ -440,7 +440,7 @@ public class ChapterFourManager : MonoBehaviour {
 
 		if(currentLevel == 84)												// IF/ELSE Checks through all the levels in which have been uypdated for this chapter if the 
 		{																	// current level matches	
-			convoMax = 4;												
+			convoMax = 3;												
 
 			dialog1Sprite = LoadImagesC.textures[hero2Texture];				// Loads the first image for the chat, player two
 			dialog1Name = "" + pc.player [playerTwoSkin].name;				// First autput on the first page of the? chat

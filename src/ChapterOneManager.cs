@@ -555,7 +555,7 @@ public class ChapterOneManager : MonoBehaviour
 			dialog3Name = "" + pc.player[playerThreeSkin].name; //hero three name
 			dialog3Text = "Did that one just move ...";
 			
-			dialog4Name = "" + pc.player[playerOneSkin].name; //hero one name
+			dialog4Name = "" + pc.player[playerTwoSkin].name; //hero two name
 			dialog4Text = "It's too early to be dealing with this ...";
 
 			//Battle
@@ -694,13 +694,13 @@ public class ChapterOneManager : MonoBehaviour
 			dialog1Name = "" + pc.player[playerThreeSkin].name; //hero three name
 			dialog1Text = "That's them out of the way! Let's go get our supplies.";
 			
-			dialog2Name = "" + pc.player[0].name;
+			dialog2Name = "" + mc.monsters[12].name; //frog name
 			dialog2Text = "R...rippit!";
 				
 			dialog3Name = "" + pc.player[playerTwoSkin].name; //hero two name
 			dialog3Text = "Is it me or is there quite a lot of frogs around us?";
 			
-			dialog4Name = "" + pc.player[0].name;
+			dialog4Name = "" + mc.monsters[13].name; //frog 5 name
 			dialog4Text = "R...ribbit, ribbit, ribbit!";
 
 			//Battle
@@ -865,16 +865,16 @@ public class ChapterOneManager : MonoBehaviour
 			dialog4Sprite = LoadImagesC.textures[hero2Texture]; //hero two sprite
 			
 			
-			dialog1Name = "" + pc.player[0].name;
+			dialog1Name = "" + pc.player[playerOneSkin].name; //hero one name
 			dialog1Text = "We should do a bit more training while we are out on the plains! Remember what the Kings Guard said.";
 			
-			dialog2Name = "" + pc.player[0].name;
+			dialog2Name = "" + pc.player[playerThreeSkin].name; //hero three name
 			dialog2Text = "How can I forget, he went on and on 'Be careful on top of the mountain .... bla bla bla.'\nHis voice just kept droning on!";
 				
-			dialog3Name = "" + pc.player[0].name;
+			dialog3Name = "" + pc.player[playerOneSkin].name; //hero one name
 			dialog3Text = "Well we might as well get the practice in now. No harm in being prepared!";
 			
-			dialog4Name = "" + pc.player[0].name;
+			dialog4Name = "" + pc.player[playerTwoSkin].name; //hero two name
 			dialog4Text = "Good point!";
 
 			//Battle

@@ -5,9 +5,9 @@ using System.Xml.Serialization;
 using TUIOsharp;
 
 /// <summary>
-/// Sets up one stage of the third chapter (stages 51 to 75). It fills in the dialogue, portraits,
-/// rewards, background and enemy sprites for the stage, then rolls enemy attack and health from the
-/// first hero's level. Everything runs once, in Awake.
+/// Sets up one stage of the third chapter (stages 51 to 75). It rolls enemy attack and health from
+/// the first hero's level, then fills in the dialogue, portraits, rewards, background and enemy
+/// sprites for the stage. Everything runs once, in Awake.
 /// </summary>
 public class ChapterThreeManager : MonoBehaviour
 {
@@ -53,8 +53,8 @@ public class ChapterThreeManager : MonoBehaviour
     public Sprite enemy3;
 
     /// <summary>
-    /// Rolled in GenerateEnemyAttackPower, which runs last in Awake. Any level outside 1 to 100
-    /// leaves the earlier value in place.
+    /// Rolled in GenerateEnemyAttackPower, before LevelControl boosts them for some stages. Any
+    /// level outside 1 to 100 leaves the earlier value in place.
     /// </summary>
     public int enemyHealth;
     public int enemyAttackPower;
@@ -97,8 +97,8 @@ public class ChapterThreeManager : MonoBehaviour
     /// <summary>
     /// The order matters. The containers must be loaded before LoadHeros and LevelControl index
     /// into them. LoadHeros must run before LevelControl, which reads the hero texture numbers and
-    /// skins. GenerateEnemyAttackPower runs last, so its rolled values are the ones left in
-    /// enemyAttackPower and enemyHealth.
+    /// skins. GenerateEnemyAttackPower runs before LevelControl, so the stage boosts act on its
+    /// rolled enemyAttackPower and enemyHealth.
     /// </summary>
     void Awake()
     {
@@ -109,8 +109,8 @@ public class ChapterThreeManager : MonoBehaviour
         // stage.
         currentLevel = LevelData.currentLevel;
         LoadHeros();
-        LevelControl();
         GenerateEnemyAttackPower();
+        LevelControl();
     }
 
     /// <summary>
@@ -223,7 +223,7 @@ public class ChapterThreeManager : MonoBehaviour
 
         if (currentLevel == 54)
         {
-            convoMax = 4;
+            convoMax = 3;
             dialog1Sprite = LoadImagesC.textures[hero1Texture];
             dialog1Name = "" + pc.player[playerOneSkin].name;
             dialog1Text = "Looks like their camp is up ahead, slightly up the side of the mountain.";
@@ -447,7 +447,7 @@ public class ChapterThreeManager : MonoBehaviour
 
         if (currentLevel == 63)
         {
-            convoMax = 4;
+            convoMax = 2;
             dialog1Sprite = LoadImagesC.textures[hero1Texture];
             dialog1Name = "" + pc.player[playerOneSkin].name;
             dialog1Text = "You can see for absolute miles up here! I think I can even make out some sort of building over there!";
@@ -672,7 +672,7 @@ public class ChapterThreeManager : MonoBehaviour
 
         if (currentLevel == 72)
         {
-            convoMax = 4;
+            convoMax = 2;
             dialog1Sprite = LoadImagesC.textures[hero3Texture];
             dialog1Name = "" + pc.player[playerThreeSkin].name;
             dialog1Text = "Didn't we see one of them in Pillarwood Forest?";

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Sets up one story level of chapters two and three when the scene wakes. It picks the party
 /// portraits, the pre-fight conversation, the enemy pictures, the coin and experience rewards and
-/// the background. It then rolls enemy attack and health from the lead hero's level. Every value
+/// the background, after rolling enemy attack and health from the lead hero's level. Every value
 /// comes from static data read in Awake, so the scene has to be loaded after LevelData, PlayerData
 /// and the image tables are filled.
 /// </summary>
@@ -96,14 +96,12 @@ public class ChapterTwoManager : MonoBehaviour
         // hero3Texture and the playerSkin fields that it sets. With the calls swapped, every
         // portrait would use texture index zero and every name would use skin zero.
         LoadHeros();
-        // LevelControl runs before GenerateEnemyAttackPower. The per-level health and attack
-        // boosts therefore act on whatever the two fields hold at this point, and
-        // GenerateEnemyAttackPower then assigns both fields whenever the lead hero's level is 1 to
-        // 100.
-        LevelControl();
         // When the lead hero's level is outside 1 to 100, no branch matches and enemyAttackPower
-        // and enemyHealth keep the values they had after LevelControl.
+        // and enemyHealth keep the values they had before.
         GenerateEnemyAttackPower();
+        // LevelControl runs after GenerateEnemyAttackPower, so the per-level health and attack
+        // boosts act on the rolled values.
+        LevelControl();
     } //End Awake
 
     /// <summary>
@@ -1499,15 +1497,13 @@ public class ChapterTwoManager : MonoBehaviour
         if (enemyLevel == 34)
         {
             enemyAttackPower = UnityEngine.Random.Range(37, 56);
-            // At levels 34 and 35 the health maximum is 8200 and 8320, well above the 4200 and
-            // 4320 the pattern gives, so rolls there can reach nearly twice the usual top.
-            enemyHealth = UnityEngine.Random.Range(2625, 8200);
+            enemyHealth = UnityEngine.Random.Range(2625, 4200);
         }
         //level 35
         if (enemyLevel == 35)
         {
             enemyAttackPower = UnityEngine.Random.Range(38, 57);
-            enemyHealth = UnityEngine.Random.Range(2700, 8320);
+            enemyHealth = UnityEngine.Random.Range(2700, 4320);
         }
         //level 36
         if (enemyLevel == 36)

@@ -129,14 +129,13 @@ public class DoNotDelete : MonoBehaviour {
     }
 
 	/// <summary>
-	/// Each block is a separate if, not an else-if. Every block whose test holds runs in turn, and
-	/// later blocks overwrite fields set by earlier ones. When none runs, all level fields keep
-	/// their previous values.
+	/// Each block is a separate if, not an else-if, for one level from 1 (easy 1) to 25 (hard 10).
+	/// For any other level none runs, and all level fields keep their previous values.
 	/// </summary>
 	void LevelControl()
 	{
 		//Level easy 1
-		if (currentLevel == 99)
+		if (currentLevel == 1)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -187,7 +186,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level Easy 2
-		if (currentLevel == 99)
+		if (currentLevel == 2)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -227,7 +226,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level Easy 3
-		if (currentLevel == 99)
+		if (currentLevel == 3)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -263,7 +262,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level Easy 4
-		if (currentLevel == 99)
+		if (currentLevel == 4)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -299,7 +298,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level Easy 5
-		if (currentLevel == 99)
+		if (currentLevel == 5)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -335,7 +334,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 
 		//Level Med 1
-		if (currentLevel == 99)
+		if (currentLevel == 6)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -372,7 +371,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level Med 2
-		if (currentLevel == 99)
+		if (currentLevel == 7)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -408,7 +407,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level Med 3
-		if (currentLevel == 99)
+		if (currentLevel == 8)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -444,7 +443,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level Med 4
-		if (currentLevel == 99)
+		if (currentLevel == 9)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -480,7 +479,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level Med 5
-		if (currentLevel == 99)
+		if (currentLevel == 10)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -516,7 +515,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level Med 6
-		if (currentLevel == 99)
+		if (currentLevel == 11)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -552,7 +551,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level Med 7
-		if (currentLevel == 99)
+		if (currentLevel == 12)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -588,7 +587,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level Med 8
-		if (currentLevel == 99)
+		if (currentLevel == 13)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -624,7 +623,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level Med 9
-		if (currentLevel == 99)
+		if (currentLevel == 14)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -660,7 +659,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level Med 10
-		if (currentLevel == 99)
+		if (currentLevel == 15)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -698,7 +697,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 
 		//Level hard 1
-		if (currentLevel == 99)
+		if (currentLevel == 16)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -736,7 +735,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level hard 2
-		if (currentLevel == 99)
+		if (currentLevel == 17)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -772,7 +771,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level hard 3
-		if (currentLevel == 99)
+		if (currentLevel == 18)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -808,7 +807,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level hard 4
-		if (currentLevel == 99)
+		if (currentLevel == 19)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -846,7 +845,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level hard 5
-		if (currentLevel == 99)
+		if (currentLevel == 20)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -882,7 +881,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level hard 6
-		if (currentLevel == 99)
+		if (currentLevel == 21)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -918,7 +917,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level hard 7
-		if (currentLevel == 99)
+		if (currentLevel == 22)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -954,7 +953,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level hard 8
-		if (currentLevel == 99)
+		if (currentLevel == 23)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -990,7 +989,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level hard 9
-		if (currentLevel == 99)
+		if (currentLevel == 24)
 		{
 			//coins and Exp
             convoMax = 4;
@@ -1026,7 +1025,7 @@ public class DoNotDelete : MonoBehaviour {
 		}
 		
 		//Level hard 10
-		if (currentLevel == 99)
+		if (currentLevel == 25)
 		{
 			//coins and Exp
             convoMax = 4;

@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using CSFramework;
 using Host;
 using UnityEngine;
@@ -55,7 +56,7 @@ namespace Tests
             Assert.True(Flag(chapter, 25));
         }
 
-        /// <summary>Levels 3-4 and 4-9 fill fewer lines than the bubbles their talk shows.</summary>
+        /// <summary>Levels 3-4 and 4-9 fill four lines, and their talk shows four bubbles.</summary>
         [Theory]
         [InlineData(3, 4)]
         [InlineData(4, 9)]
@@ -63,7 +64,7 @@ namespace Tests
         {
             using Play play = BattleTests.Enter(chapter, order, "Chapter" + Numbers[chapter], fight: false);
             play.Wait(10);
-            Assert.Contains("Dialog", play.Host.Execute("show"));
+            Assert.Equal(4, play.Show().Split("(Clone)").Length - 1);
             Assert.Equal("", play.Host.Execute("tap fightButton"));
             SetFlag(2, 1, true);
             WinAndGoOn(play, chapter);
@@ -135,14 +136,28 @@ namespace Tests
             Assert.Equal(27, LevelData.levelOn);
         }
 
-        [Fact]
-        public void ChapterTwoSpeakersAreNamedFromThePlayersTable()
+        /// <summary>A hero's portrait is its entry's texture, which is the entry number in the players table.</summary>
+        [Theory]
+        [InlineData(2, 3, 5)]
+        [InlineData(1, 22, 4)]
+        public void SpeakersAreNamedAfterTheirPortraitsFromThePlayersTable(int chapter, int order, int lines)
         {
-            using Play play = BattleTests.Enter(2, 3, "ChapterTwo", fight: false);
+            using Play play = BattleTests.Enter(chapter, order, "Chapter" + Numbers[chapter], fight: false);
             play.Wait(10);
-            Assert.Contains("Name \"Player 1\"", play.Show());
-            Assert.Contains("Name \"Player 3\"", play.Show());
-            Assert.DoesNotContain("Name \"00", play.Show());
+            MatchCollection bubbles = Regex.Matches(play.Show().Replace("\r", ""), "\\[image (\\d+)\\]\n +Text \"[^\n]*\"\n +Name \"([^\n]*)\"");
+            Assert.Equal(lines, bubbles.Count);
+            foreach (Match bubble in bubbles)
+                Assert.Equal("Player " + (int.Parse(bubble.Groups[1].Value) + 1), bubble.Groups[2].Value);
+        }
+
+        /// <summary>Levels 2-21 and 3-19 double the enemy health rolled for a level-one hero (150 to 239).</summary>
+        [Theory]
+        [InlineData(2, 21)]
+        [InlineData(3, 19)]
+        public void ALevelsBoostActsOnTheRolledEnemyHealth(int chapter, int order)
+        {
+            using Play play = BattleTests.Enter(chapter, order, "Chapter" + Numbers[chapter], fight: false);
+            Assert.InRange((int)Field(GameHost.Find("Chapter" + Numbers[chapter] + "Manager"), "enemyHealth"), 300, 478);
         }
     }
 }
