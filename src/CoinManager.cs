@@ -40,7 +40,7 @@ public class CoinManager : MonoBehaviour
             // The binder rejects any serialized type other than goldCoinsSave, so reading a file
             // of another type throws.
             file.Binder = new SaveDataBinder(typeof(goldCoinsSave));
-            FileStream data = File.Open(Application.persistentDataPath + "/coinsData.dat", FileMode.Open);
+            using FileStream data = File.Open(Application.persistentDataPath + "/coinsData.dat", FileMode.Open);
             goldCoinsSave saveFile = (goldCoinsSave)file.Deserialize(data);
             data.Close();
 

@@ -189,6 +189,8 @@ public class EnemiesManager : MonoBehaviour
             print(page);
         
         }
+        // The slots drop the last page's listeners, so a click opens only this page's monster.
+        foreach (Button enemyButton in enemyButtons) enemyButton.onClick.RemoveAllListeners();
         // The page checks run in sequence after the page has changed, so exactly one block matches
         // the new value.
         if (page == 1)

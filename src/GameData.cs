@@ -71,7 +71,7 @@ public class GameData : MonoBehaviour
             BinaryFormatter file = new BinaryFormatter();
             // Only gameDataSave may be read back from this file.
             file.Binder = new SaveDataBinder(typeof(gameDataSave));
-            FileStream data = File.Open(Application.persistentDataPath + "/gameData.dat", FileMode.Open);
+            using FileStream data = File.Open(Application.persistentDataPath + "/gameData.dat", FileMode.Open);
             gameDataSave saveFile = (gameDataSave)file.Deserialize(data);
             data.Close();
 

@@ -40,7 +40,7 @@ public class ItemData : MonoBehaviour
             BinaryFormatter file = new BinaryFormatter();
             // The binder lets only ItemDataSave be read from the file.
             file.Binder = new SaveDataBinder(typeof(ItemDataSave));
-            FileStream data = File.Open(Application.persistentDataPath + "/itemData.dat", FileMode.Open);
+            using FileStream data = File.Open(Application.persistentDataPath + "/itemData.dat", FileMode.Open);
             ItemDataSave saveFile = (ItemDataSave)file.Deserialize(data);
             data.Close();
 

@@ -45,7 +45,7 @@ public class LevelData : MonoBehaviour
             BinaryFormatter file = new BinaryFormatter();
             // Only levelDataSave is accepted when reading the file back.
             file.Binder = new SaveDataBinder(typeof(levelDataSave));
-            FileStream data = File.Open(Application.persistentDataPath + "/levelData.dat", FileMode.Open);
+            using FileStream data = File.Open(Application.persistentDataPath + "/levelData.dat", FileMode.Open);
             levelDataSave saveFile = (levelDataSave)file.Deserialize(data);
             data.Close();
 

@@ -217,6 +217,7 @@ public class LevelManager1Ord : MonoBehaviour
     public void CompleteLevel()
     {
         LevelPanel.SetActive(false);
+        levelPanelActive = false;
 
         // Requires a selected level. The redraw below picks up the done sprite and path colour.
         vCurrentSelected.Completed = true;

@@ -50,7 +50,7 @@ public class LifeData : MonoBehaviour
             BinaryFormatter file = new BinaryFormatter();
             // The binder allows only LifeDataSave to be read from the file.
             file.Binder = new SaveDataBinder(typeof(LifeDataSave));
-            FileStream data = File.Open(Application.persistentDataPath + "/livesData.dat", FileMode.Open);
+            using FileStream data = File.Open(Application.persistentDataPath + "/livesData.dat", FileMode.Open);
             LifeDataSave saveFile = (LifeDataSave)file.Deserialize(data);
             data.Close();
 

@@ -760,11 +760,10 @@ public class SkinManager : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Walks through every priced skin from index 3 to 39 in turn. The balance is compared before
-	/// the index, so each step where the balance is below that skin's price turns on notEnough,
-	/// whether or not it is the selected skin. Only the step whose index matches characterSelected
-	/// changes data: it sets the owned flag, subtracts the price, then closes and saves. Indices 0
-	/// to 2 have no step here, so for them no coins or flags change.
+	/// Walks through every priced skin from index 3 to 39 in turn. Only the step whose index
+	/// matches characterSelected acts: with enough coins it sets the owned flag, subtracts the
+	/// price, then closes and saves; otherwise it turns on notEnough. Indices 0 to 2 have no step
+	/// here, so for them no coins or flags change.
 	/// </summary>
 	public void PuchaseSkin(){
 		//Play button sound
@@ -780,7 +779,7 @@ public class SkinManager : MonoBehaviour {
 				// before the remaining steps run.
 				CloseCharacterSelect();
 			}
-		} else {
+		} else if(characterSelected == 3){
 			notEnough.SetActive(true);
 		}
 		
@@ -790,7 +789,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin5;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 4){
 			notEnough.SetActive(true);
 		}
 		
@@ -800,7 +799,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin6;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 5){
 			notEnough.SetActive(true);
 		}
 		
@@ -810,7 +809,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin7;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 6){
 			notEnough.SetActive(true);
 		}
 		
@@ -820,7 +819,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin8;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 7){
 			notEnough.SetActive(true);
 		}
 		
@@ -830,7 +829,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin9;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 8){
 			notEnough.SetActive(true);
 		}
 		
@@ -840,7 +839,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin10;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 9){
 			notEnough.SetActive(true);
 		}
 		
@@ -850,7 +849,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin11;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 10){
 			notEnough.SetActive(true);
 		}
 		
@@ -860,7 +859,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin12;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 11){
 			notEnough.SetActive(true);
 		}
 		
@@ -870,7 +869,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin13;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 12){
 			notEnough.SetActive(true);
 		}
 		
@@ -880,7 +879,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin14;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 13){
 			notEnough.SetActive(true);
 		}
 		
@@ -890,7 +889,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin15;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 14){
 			notEnough.SetActive(true);
 		}
 		
@@ -900,7 +899,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin16;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 15){
 			notEnough.SetActive(true);
 		}
 		
@@ -910,7 +909,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin17;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 16){
 			notEnough.SetActive(true);
 		}
 		
@@ -920,7 +919,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin18;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 17){
 			notEnough.SetActive(true);
 		}
 		
@@ -930,7 +929,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin19;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 18){
 			notEnough.SetActive(true);
 		}
 		
@@ -940,7 +939,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin20;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 19){
 			notEnough.SetActive(true);
 		}
 		
@@ -950,7 +949,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin21;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 20){
 			notEnough.SetActive(true);
 		}
 		
@@ -960,7 +959,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin22;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 21){
 			notEnough.SetActive(true);
 		}
 		
@@ -970,7 +969,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin23;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 22){
 			notEnough.SetActive(true);
 		}
 		
@@ -980,7 +979,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin24;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 23){
 			notEnough.SetActive(true);
 		}
 		
@@ -990,7 +989,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin25;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 24){
 			notEnough.SetActive(true);
 		}
 		
@@ -1000,7 +999,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin26;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 25){
 			notEnough.SetActive(true);
 		}
 		
@@ -1010,7 +1009,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin27;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 26){
 			notEnough.SetActive(true);
 		}
 		
@@ -1020,7 +1019,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin28;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 27){
 			notEnough.SetActive(true);
 		}
 		
@@ -1030,7 +1029,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin29;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 28){
 			notEnough.SetActive(true);
 		}
 		
@@ -1040,7 +1039,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin30;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 29){
 			notEnough.SetActive(true);
 		}
 		
@@ -1050,7 +1049,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin31;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 30){
 			notEnough.SetActive(true);
 		}
 		
@@ -1060,7 +1059,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin32;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 31){
 			notEnough.SetActive(true);
 		}
 		
@@ -1070,7 +1069,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin33;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 32){
 			notEnough.SetActive(true);
 		}
 		
@@ -1080,7 +1079,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin34;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 33){
 			notEnough.SetActive(true);
 		}
 		
@@ -1090,7 +1089,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin35;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 34){
 			notEnough.SetActive(true);
 		}
 		
@@ -1100,7 +1099,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin36;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 35){
 			notEnough.SetActive(true);
 		}
 		
@@ -1110,7 +1109,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin37;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 36){
 			notEnough.SetActive(true);
 		}
 		
@@ -1120,7 +1119,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin38;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 37){
 			notEnough.SetActive(true);
 		}
 		
@@ -1130,7 +1129,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin39;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 38){
 			notEnough.SetActive(true);
 		}
 		
@@ -1140,7 +1139,7 @@ public class SkinManager : MonoBehaviour {
 				CoinManager.goldCoins -= SkinPrices.skin40;
 				CloseCharacterSelect();
 			}
-		}else {
+		}else if(characterSelected == 39){
 			notEnough.SetActive(true);
 		}
 

@@ -71,6 +71,7 @@ namespace Tests
             play.Press("SkinManager.CharacterSelect 23");
             play.Press("SkinManager.PuchaseSkin");
             Assert.Contains("Skin 24 \"Unlocked\"", play.Show());
+            Assert.False(((SkinManager)Host.GameHost.Find("SkinManager")).notEnough.activeSelf);
             Assert.Contains("characterInfoPanel (hidden)", play.Show());
             play.Press("SkinManager.CharacterSelect 23");
             Assert.Contains("unlocked\n", play.Show().Replace("\r", ""));
@@ -106,6 +107,13 @@ namespace Tests
             play.Press("EnemiesManager.EnemyInformationClose");
             Assert.DoesNotContain("tutorial (hidden)", play.Show());
             play.Press("EnemiesTutorial.Close");
+            int earlierPageClicks = 0;
+            ((EnemiesManager)Host.GameHost.Find("EnemiesManager")).enemyButtons[1].onClick.AddListener(() => earlierPageClicks++);
+            play.Press("EnemiesManager.ChangePage Right");
+            play.Press("EnemiesManager.ChangePage Left");
+            Assert.Equal("", play.Host.Execute("tap Slot 2"));
+            Assert.Equal(0, earlierPageClicks);
+            play.Press("EnemiesManager.EnemyInformationClose");
             for (int i = 0; i < 5; i++) play.Press("EnemiesManager.ChangePage Right");
             play.Wait(0.1f);
             Assert.Contains("Slot 9 [image 137] [button]\n    Status \"Captured\"\n  Slot 10 (hidden)", play.Show().Replace("\r", ""));
