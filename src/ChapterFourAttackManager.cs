@@ -49,10 +49,6 @@ public class ChapterFourAttackManager : MonoBehaviour
 	public GameObject lastMinHeal;
 	bool usedLastMinHeal;
 
-	Image attacked1;
-	Image attacked2;
-	Image attacked3;
-
 	//Game end
 	public int levelExp;
 	int gameBalance;
@@ -133,12 +129,12 @@ public class ChapterFourAttackManager : MonoBehaviour
 
 		// All data components must sit on or under a GameManagers object that is already in the
 		// scene when Awake runs.
-		GameObject GMno = GameObject.Find("GameManagers");
-		playerData = GMno.GetComponentInChildren (typeof (PlayerData)) as PlayerData;
-		coinManager = (CoinManager)GMno.GetComponent (typeof (CoinManager)) as CoinManager;
-		itemData = (ItemData)GMno.GetComponent (typeof (ItemData)) as ItemData;
-		gameData = GMno.GetComponentInChildren (typeof (GameData)) as GameData;
-		levelData = GMno.GetComponentInChildren (typeof (LevelData)) as LevelData;
+		GameObject gameManagers = GameObject.Find("GameManagers");
+		playerData = gameManagers.GetComponentInChildren (typeof (PlayerData)) as PlayerData;
+		coinManager = gameManagers.GetComponent (typeof (CoinManager)) as CoinManager;
+		itemData = gameManagers.GetComponent (typeof (ItemData)) as ItemData;
+		gameData = gameManagers.GetComponentInChildren (typeof (GameData)) as GameData;
+		levelData = gameManagers.GetComponentInChildren (typeof (LevelData)) as LevelData;
 		audioManager = AudioManager.instance;
 	}
 
@@ -178,10 +174,9 @@ public class ChapterFourAttackManager : MonoBehaviour
 		enemy3.GetComponent<Image>().sprite = levelManager.enemy3;
 
 		//Set the background
-		int i = levelManager.backgroundImage;
 		// The index from the level manager must fall inside the sprites loaded from Backgrounds in
 		// Awake.
-		gameBackground.sprite = backgroundImage[i];
+		gameBackground.sprite = backgroundImage[levelManager.backgroundImage];
 
 		//Power-ups
 		healPowerUp.text = string.Empty + ItemData.healAll;
@@ -255,8 +250,8 @@ public class ChapterFourAttackManager : MonoBehaviour
 			if (!usedLastMinHeal && !gameEnd) {
 				// The threshold is 10% of starting health. For example, 300 starting health offers
 				// the heal at 30 or below, and only while the spin balance is above 1500.
-				float f = (startingHeroHealth / 100) * 10;
-				if (heroHealth <= f && GameInfo.staticBalance > 1500) {
+				float tenPercentHp = (startingHeroHealth / 100) * 10;
+				if (heroHealth <= tenPercentHp && GameInfo.staticBalance > 1500) {
 					lastMinHeal.SetActive(true);
 				}
 			}
@@ -668,8 +663,8 @@ public class ChapterFourAttackManager : MonoBehaviour
 		int exp = levelExp;
 		while (exp > 0) {
 			// When a bar is full, its bounds are reloaded for the hero's current level. For hero
-			// three, LevelUp runs first and raises all three levels. This means heroes one and two
-			// only get new bounds if their bar is also full on that same tick.
+			// three, LevelUp runs first and raises all three levels. Heroes one and two were checked
+			// earlier in the tick, so they take the new bounds on the next tick, their bar still full.
 			if (p1Slider.value == p1Slider.maxValue) {
 				p1Slider.minValue = lc.levels [PlayerData.playerOneLvl - 1].minValue;
 				p1Slider.maxValue = lc.levels [PlayerData.playerOneLvl - 1].maxValue;
@@ -706,64 +701,57 @@ public class ChapterFourAttackManager : MonoBehaviour
 	{
 		PlayerData.playerOneLvl += 1;
 		p1Level.text = "Level: " + PlayerData.playerOneLvl;
-		int health = 5;
-		PlayerData.playerOneHealth += health;
-		int attack = 1;
-		PlayerData.playerOneAttack += attack;
+		PlayerData.playerOneHealth += 5;
+		PlayerData.playerOneAttack += 1;
 		p1Health.text = string.Empty + PlayerData.playerOneHealth;
 		p1Attack.text = string.Empty + PlayerData.playerOneAttack;
 
 		PlayerData.playerTwoLvl += 1;
 		p2Level.text = "Level: " + PlayerData.playerTwoLvl;
-		int health2 = 5;
-		PlayerData.playerTwoHealth += health2;
-		int attack2 = 1;
-		PlayerData.playerTwoAttack += attack2;
+		PlayerData.playerTwoHealth += 5;
+		PlayerData.playerTwoAttack += 1;
 		p2Health.text = string.Empty + PlayerData.playerTwoHealth;
 		p2Attack.text = string.Empty + PlayerData.playerTwoAttack;
 
 		PlayerData.playerThreeLvl += 1;
 		p3Level.text = "Level: " + PlayerData.playerThreeLvl;
-		int health3 = 5;
-		PlayerData.playerThreeHealth += health3;
-		int attack3 = 1;
-		PlayerData.playerThreeAttack += attack3;
+		PlayerData.playerThreeHealth += 5;
+		PlayerData.playerThreeAttack += 1;
 		p3Health.text = string.Empty + PlayerData.playerThreeHealth;
 		p3Attack.text = string.Empty + PlayerData.playerThreeAttack;
 	}
 
 	public void BonusAttack ()
 	{
-		// The integer Random.Range excludes its upper bound, so hits is 1 to 4 and the combo is 2,
+		// The integer Random.Range excludes its upper bound, so roll is 1 to 4 and the combo is 2,
 		// 4, 6 or 8 hits.
-		int hits = UnityEngine.Random.Range (1, 5);
-		if (hits == 1) {
+		int roll = UnityEngine.Random.Range (1, 5);
+		if (roll == 1) {
 			StartCoroutine (AttackAttack (2));
 		}
-		if (hits == 2) {
+		if (roll == 2) {
 			StartCoroutine (AttackAttack (4));
 		} 
-		if (hits == 3) {
+		if (roll == 3) {
 			StartCoroutine (AttackAttack (6));
 		} 
-		if (hits == 4) {
+		if (roll == 4) {
 			StartCoroutine (AttackAttack (8));
 		}
-		if (hits == 5) {
+		if (roll == 5) {
 			StartCoroutine (AttackAttack (10));
 		}
 		bonusZone.SetActive (false);
 	}
 
 	/// <summary>
-	/// This parameter hides the field of the same name. The damage multiplier still comes from the
-	/// field through HeroAttack. Hits land one second apart and stop dealing damage once gameEnd is
-	/// set, because HeroAttack checks it.
+	/// Hits land one second apart and stop dealing damage once gameEnd is set, because HeroAttack
+	/// checks it.
 	/// </summary>
-	IEnumerator AttackAttack (int attackTimes)
+	IEnumerator AttackAttack (int hits)
 	{
 		int combo = 0;
-		int attacks = attackTimes;
+		int attacks = hits;
 
 		while (attacks > 0) {
 			HeroAttack ();

@@ -49,10 +49,6 @@ public class ChapterOneAttackManager : MonoBehaviour
 	public GameObject lastMinHeal;
 	private bool usedLastMinHeal = false;
 
-    private Image attacked1;
-    private Image attacked2;
-    private Image attacked3;
-
     public int levelExp;
     private int gameBalance;
 
@@ -125,8 +121,6 @@ public class ChapterOneAttackManager : MonoBehaviour
     Sprite[] backgroundImage;
     public Image gameBackground;
 
-    private static Dictionary<string, int> fw;
-
     void Awake(){
 
 		lc = LevelContainer.Load(path);
@@ -184,10 +178,9 @@ public class ChapterOneAttackManager : MonoBehaviour
         bonusEnemy2.sprite = levelManager.enemy2;
         bonusEnemy3.sprite = levelManager.enemy3;
 
-        var img = levelManager.backgroundImage;
         // backgroundImage is an index into every sprite loaded from Resources/Backgrounds, so it
         // must be below the number of sprites there.
-        gameBackground.sprite = backgroundImage[img];
+        gameBackground.sprite = backgroundImage[levelManager.backgroundImage];
 
         healPowerUp.text = string.Empty + ItemData.healAll;
         // Power-up buttons with no stock start disabled and dimmed to half alpha; the use handlers
@@ -741,26 +734,20 @@ public class ChapterOneAttackManager : MonoBehaviour
     {
         PlayerData.playerOneLvl++;
         p1Level.text = "Level: " + PlayerData.playerOneLvl;
-        var hp = 5;
-        PlayerData.playerOneHealth = PlayerData.playerOneHealth + hp;
-        var attack = 1;
-        PlayerData.playerOneAttack = PlayerData.playerOneAttack + attack;
+        PlayerData.playerOneHealth = PlayerData.playerOneHealth + 5;
+        PlayerData.playerOneAttack = PlayerData.playerOneAttack + 1;
         p1Health.text = string.Empty + PlayerData.playerOneHealth;
         p1Attack.text = string.Empty + PlayerData.playerOneAttack;
         PlayerData.playerTwoLvl++;
         p2Level.text = "Level: " + PlayerData.playerTwoLvl;
-        var php = 5;
-        PlayerData.playerTwoHealth = PlayerData.playerTwoHealth + php;
-        var pAttack = 1;
-        PlayerData.playerTwoAttack = PlayerData.playerTwoAttack + pAttack;
+        PlayerData.playerTwoHealth = PlayerData.playerTwoHealth + 5;
+        PlayerData.playerTwoAttack = PlayerData.playerTwoAttack + 1;
         p2Health.text = string.Empty + PlayerData.playerTwoHealth;
         p2Attack.text = string.Empty + PlayerData.playerTwoAttack;
         PlayerData.playerThreeLvl++;
         p3Level.text = "Level: " + PlayerData.playerThreeLvl;
-        var pp = 5;
-        PlayerData.playerThreeHealth = PlayerData.playerThreeHealth + pp;
-        var ppAttack = 1;
-        PlayerData.playerThreeAttack = PlayerData.playerThreeAttack + ppAttack;
+        PlayerData.playerThreeHealth = PlayerData.playerThreeHealth + 5;
+        PlayerData.playerThreeAttack = PlayerData.playerThreeAttack + 1;
         p3Health.text = string.Empty + PlayerData.playerThreeHealth;
         p3Attack.text = string.Empty + PlayerData.playerThreeAttack;
     }
@@ -796,14 +783,13 @@ public class ChapterOneAttackManager : MonoBehaviour
     }
 
     /// <summary>
-    /// The parameter hides the attackTimes field, so this count of hits does not change the bet
-    /// multiplier used by HeroAttack. Hits are one second apart; the loop keeps counting after the
-    /// battle ends, but HeroAttack does nothing once gameEnd is set.
+    /// Hits are one second apart; the loop keeps counting after the battle ends, but HeroAttack
+    /// does nothing once gameEnd is set.
     /// </summary>
-    private IEnumerator AttackAttack(int attackTimes)
+    private IEnumerator AttackAttack(int hits)
     {
         int combo = 0;
-        int attacks = attackTimes;
+        int attacks = hits;
         while(attacks > 0)
         {
             HeroAttack();

@@ -50,10 +50,6 @@ public class ChapterThreeAttackManager : MonoBehaviour
     public GameObject lastMinHeal;
     bool usedLastMinHeal;
 
-    Image attacked1;
-    Image attacked2;
-    Image attacked3;
-
     public int levelExp;
     private int gameBalance;
     public GameObject endGameScreen;
@@ -169,10 +165,9 @@ public class ChapterThreeAttackManager : MonoBehaviour
         enemy1.GetComponent<Image>().sprite = levelManager.enemy1;
         enemy2.GetComponent<Image>().sprite = levelManager.enemy2;
         enemy3.GetComponent<Image>().sprite = levelManager.enemy3;
-        int bgImageLevel = levelManager.backgroundImage;
         // The background index from the level manager must lie within the sprites loaded from
         // Resources/Backgrounds.
-        gameBackground.sprite = backgroundImage[bgImageLevel];
+        gameBackground.sprite = backgroundImage[levelManager.backgroundImage];
 
         healPowerUp.text = string.Empty + ItemData.healAll;
         if (ItemData.healAll == 0)
@@ -249,11 +244,11 @@ public class ChapterThreeAttackManager : MonoBehaviour
             {
                 // The offer threshold is 10% of the team's starting health. For example, a start
                 // of 300 gives 30, so the heal button appears once health falls to 30 or below.
-                float temp = (startingHeroHealth / 100 * 10);
+                float tenPercentHp = (startingHeroHealth / 100 * 10);
                 
                 // The last-minute heal is offered only while the session balance is above 1500,
                 // which is the amount passed to TakeCost when the heal is bought.
-                if (heroHealth <= temp && GameInfo.staticBalance > 1500)
+                if (heroHealth <= tenPercentHp && GameInfo.staticBalance > 1500)
                 {
                     lastMinHeal.SetActive(true);
                 }
@@ -734,28 +729,22 @@ public class ChapterThreeAttackManager : MonoBehaviour
     {
         PlayerData.playerOneLvl++;
         p1Level.text = "Level: " + PlayerData.playerOneLvl;
-        var levelHealthGain = 5;
-        PlayerData.playerOneHealth = PlayerData.playerOneHealth + levelHealthGain;
-        var levelAttackGain = 1;
-        PlayerData.playerOneAttack = PlayerData.playerOneAttack + levelAttackGain;
+        PlayerData.playerOneHealth = PlayerData.playerOneHealth + 5;
+        PlayerData.playerOneAttack = PlayerData.playerOneAttack + 1;
         p1Health.text = string.Empty + PlayerData.playerOneHealth;
         p1Attack.text = string.Empty + PlayerData.playerOneAttack;
 
         PlayerData.playerTwoLvl++;
         p2Level.text = "Level: " + PlayerData.playerTwoLvl;
-        var levelHealthGain2 = 5;
-        PlayerData.playerTwoHealth = PlayerData.playerTwoHealth + levelHealthGain2;
-        var levelAttackGain2 = 1;
-        PlayerData.playerTwoAttack = PlayerData.playerTwoAttack + levelAttackGain2;
+        PlayerData.playerTwoHealth = PlayerData.playerTwoHealth + 5;
+        PlayerData.playerTwoAttack = PlayerData.playerTwoAttack + 1;
         p2Health.text = string.Empty + PlayerData.playerTwoHealth;
         p2Attack.text = string.Empty + PlayerData.playerTwoAttack;
 
         PlayerData.playerThreeLvl++;
         p3Level.text = "Level: " + PlayerData.playerThreeLvl;
-        var levelHealthGain3 = 5;
-        PlayerData.playerThreeHealth = PlayerData.playerThreeHealth + levelHealthGain3;
-        var levelAttackGain3 = 1;
-        PlayerData.playerThreeAttack = PlayerData.playerThreeAttack + levelAttackGain3;
+        PlayerData.playerThreeHealth = PlayerData.playerThreeHealth + 5;
+        PlayerData.playerThreeAttack = PlayerData.playerThreeAttack + 1;
         p3Health.text = string.Empty + PlayerData.playerThreeHealth;
         p3Attack.text = string.Empty + PlayerData.playerThreeAttack;
     }
@@ -789,14 +778,10 @@ public class ChapterThreeAttackManager : MonoBehaviour
         bonusZone.SetActive(false);
     }
 
-    /// <summary>
-    /// This parameter hides the field of the same name. It sets only the number of hits, while
-    /// HeroAttack still uses the bet multiplier field.
-    /// </summary>
-    IEnumerator AttackAttack(int attackTimes)
+    IEnumerator AttackAttack(int hits)
     {
          var combo = 0;
-         var attacks = attackTimes;
+         var attacks = hits;
          while (attacks > 0)
          {
             // Hits land one second apart. Each hit goes through HeroAttack, so the bet multiplier,

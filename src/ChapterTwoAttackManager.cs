@@ -61,11 +61,6 @@ public class ChapterTwoAttackManager : MonoBehaviour
     public GameObject lastMinHeal;
     bool usedLastMinHeal;
 
-//TEMPORARY
-    Image attacked1;
-    Image attacked2;
-    Image attacked3;
-
 //level experience
     public int levelExp;
 
@@ -171,7 +166,7 @@ public class ChapterTwoAttackManager : MonoBehaviour
     {
         comboText.text = string.Empty;
         // Multiplier of 1 until the first hit calls CheckAttackMultiplier.
-        attackTimes = (float) 1;
+        attackTimes = 1;
         audioManager.FadeOutMusic("Music");
         audioManager.FadeInMusic("BattleMusic");
         // A life is taken as soon as the battle starts. A win gives it back in EndGameCheck, so
@@ -202,10 +197,9 @@ public class ChapterTwoAttackManager : MonoBehaviour
         enemy2.GetComponent<Image>().sprite = levelManager.enemy2;
         enemy3.GetComponent<Image>().sprite = levelManager.enemy3;
         //BACKGROUND
-        int backgroundStartingNumber = levelManager.backgroundImage;
         // Index into the sprites loaded from the Backgrounds resource folder, in LoadAll's order.
         // It must be below the number of sprites in that folder.
-        gameBackground.sprite = backgroundImage[backgroundStartingNumber];
+        gameBackground.sprite = backgroundImage[levelManager.backgroundImage];
     //---------------------------POWER UPS
         //heal all - uses one
         healPowerUp.text = string.Empty + ItemData.healAll;
@@ -263,7 +257,7 @@ public class ChapterTwoAttackManager : MonoBehaviour
             //SET HEALTH SLIDER AND TEXT
             enemyHealth -= (PlayerData.playerOneAttack + PlayerData.playerTwoAttack + PlayerData.playerThreeAttack) * attackTimes;
             // Once the double-attack power-up is used, the flag stays set, so every later hit this
-            // battle deals twice the damage (75 in the example above).
+            // battle deals twice the damage.
             if(doubleAttack)
             {
                 enemyHealth -= (PlayerData.playerOneAttack + PlayerData.playerTwoAttack + PlayerData.playerThreeAttack) * attackTimes;
@@ -526,11 +520,11 @@ public class ChapterTwoAttackManager : MonoBehaviour
         //click sound
         audioManager.PlaySound("ButtonClick");
 
-        // Leaving needs a life in hand. With no lives left, the buy-or-watch-ad panels are opened
+        // A retry needs a life in hand. With no lives left, the buy-or-watch-ad panels are opened
         // instead.
         if(LifeData.lives > 0)
         {
-            //return back to level select
+            //reload this level
             //stop music
             audioManager.FadeOutMusic("BattleMusic");
             audioManager.FadeOutMusic("LoseBGM");
@@ -548,7 +542,7 @@ public class ChapterTwoAttackManager : MonoBehaviour
 
         if(LifeData.lives > 0)
         {
-            //return back to level select
+            //reload this level
             //stop music
             audioManager.FadeOutMusic("BattleMusic");
             audioManager.FadeOutMusic("LoseBGM");
@@ -561,7 +555,7 @@ public class ChapterTwoAttackManager : MonoBehaviour
     }
 
     //buy back full life
-    //no lives panel - this one opens when user wants to back to level select
+    //no lives panel - this one opens when user wants to retry
     public void BuyFullLives()
     {
         // A full refill costs 40000 gold coins. The coins are taken and saved only when the
@@ -797,30 +791,24 @@ public class ChapterTwoAttackManager : MonoBehaviour
         PlayerData.playerOneLvl++;
         p1Level.text = "Level: " + PlayerData.playerOneLvl;
         //stats up
-        int oneHealth = 5;
-        PlayerData.playerOneHealth += oneHealth;
-        int oneAttack = 1;
-        PlayerData.playerOneAttack += oneAttack;
+        PlayerData.playerOneHealth += 5;
+        PlayerData.playerOneAttack += 1;
         p1Health.text = string.Empty + PlayerData.playerOneHealth;
         p1Attack.text = string.Empty + PlayerData.playerOneAttack;
         //PLAYER 2
         PlayerData.playerTwoLvl++;
         p2Level.text = "Level: " + PlayerData.playerTwoLvl;
         //stats up
-        int twoHealth = 5;
-        PlayerData.playerTwoHealth += twoHealth;
-        int twoAttack = 1;
-        PlayerData.playerTwoAttack += twoAttack;
+        PlayerData.playerTwoHealth += 5;
+        PlayerData.playerTwoAttack += 1;
         p2Health.text = string.Empty + PlayerData.playerTwoHealth;
         p2Attack.text = string.Empty + PlayerData.playerTwoAttack;
         //PLAYER 3
         PlayerData.playerThreeLvl++;
         p3Level.text = "Level: " + PlayerData.playerThreeLvl;
         //stats up
-        int threeHealth = 5;
-        PlayerData.playerThreeHealth += threeHealth;
-        int threeAttack = 1;
-        PlayerData.playerThreeAttack += threeAttack;
+        PlayerData.playerThreeHealth += 5;
+        PlayerData.playerThreeAttack += 1;
         p3Health.text = string.Empty + PlayerData.playerThreeHealth;
         p3Attack.text = string.Empty + PlayerData.playerThreeAttack;
     }//levelup
@@ -859,15 +847,11 @@ public class ChapterTwoAttackManager : MonoBehaviour
         bonusZone.SetActive(false);
     }//bonus
 
-    /// <summary>
-    /// The parameter hides the attackTimes field. It is the hit count here, while HeroAttack still
-    /// uses the field as the bet multiplier.
-    /// </summary>
-    IEnumerator AttackAttack(int attackTimes)
+    IEnumerator AttackAttack(int hits)
     {
 
         int combo = 0;
-        int attacks = attackTimes;
+        int attacks = hits;
         while(attacks > 0)
         {
             //attack

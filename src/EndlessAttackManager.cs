@@ -46,10 +46,6 @@ public class EndlessAttackManager : MonoBehaviour
 	private bool usedLastMinHeal;
 	private int enemyAttackPower;
 
-	private Image attacked1;
-	private Image attacked2;
-	private Image attacked3;
-
 	public int levelExp;
 	private int gameBalance;
 
@@ -175,8 +171,7 @@ public class EndlessAttackManager : MonoBehaviour
 		bonusEnemy2.sprite = LoadImagesM.textures[mc.monsters[j].textureID];
 		bonusEnemy3.sprite = LoadImagesM.textures[mc.monsters[k].textureID];
 
-		int n = Random.Range(0, backgroundImage.Length);
-		gameBackground.sprite = backgroundImage[n];
+		gameBackground.sprite = backgroundImage[Random.Range(0, backgroundImage.Length)];
 
 		//Item
 		healPowerUp.text = string.Empty + ItemData.healAll;
@@ -245,7 +240,7 @@ public class EndlessAttackManager : MonoBehaviour
 		{
 			StartCoroutine(Attacked("player"));
 			// enemyAttackPower rises by 1 each wave, so damage grows linearly with waves while
-			// enemy health grows by 1.5 per wave.
+			// enemy health grows 1.5 times per wave.
 			heroHealth = heroHealth - (enemyAttackPower * attackTimes);
 			heroHealthText.text = string.Empty + heroHealth.ToString("F0") + "/" + startingHeroHealth.ToString("F0");
 			heroHealthSlider.value = heroHealth;
@@ -294,10 +289,9 @@ public class EndlessAttackManager : MonoBehaviour
 
 		while(flashes > 0)
 		{
-			Color newColor = attacked1.color;
 			// The alpha is compared as text, so only exact 0 or 1 alphas match a case. The images
 			// must start the flash at one of those two values.
-			switch (newColor.a.ToString())
+			switch (attacked1.color.a.ToString())
 			{
 				case "0":
 					flashes --;
@@ -692,14 +686,10 @@ public class EndlessAttackManager : MonoBehaviour
 
 	}
 
-	/// <summary>
-	/// The attackTimes parameter here is a hit count and hides the damage-multiplier field of the
-	/// same name. The real multiplier still comes from CheckAttackMultiplier inside HeroAttack.
-	/// </summary>
-	IEnumerator AttackAttack(int attackTimes)
+	IEnumerator AttackAttack(int hits)
 	{
 		int combo = 0;
-		int attacks = attackTimes;
+		int attacks = hits;
 		while(attacks > 0)
 		{
 			HeroAttack();

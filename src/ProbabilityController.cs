@@ -3,9 +3,6 @@ using System;
 
 public class ProbabilityController
 {
-	static Comparison< BonusItem> cm;
-
-
 	public static int ChoiceRandom( BonusItem[] items){
 		// Sorts the caller's array in place, highest chance first; the returned index is into this
 		// sorted order.
@@ -16,9 +13,7 @@ public class ProbabilityController
 			arrayOfProbability [i] = items [i].Percent;
 		}
 
-		int randomIndex = GetRandom (arrayOfProbability);
-
-		return randomIndex;
+		return GetRandom (arrayOfProbability);
 	}
 
 	public static int GetRandom( float [] probability)

@@ -50,7 +50,7 @@ namespace Tests
             Assert.Contains("enemyHealthText \"" + level.enemyHealth + "/" + level.enemyHealth + "\"", play.Show());
             Assert.Equal(1, play.Show().Split("(Clone)").Length - 1);
             play.Wait(2);
-            Assert.Contains("Name \"Player 1\"".Replace("Player 1", "Player 9"), play.Show());
+            Assert.Contains("Name \"Player 9\"", play.Show());
             Assert.Equal(2, play.Show().Split("(Clone)").Length - 1);
             Assert.Contains("fightButton (hidden)", play.Show());
             play.Wait(6.1f);
@@ -82,7 +82,6 @@ namespace Tests
             ChapterOneAttackManager fight = (ChapterOneAttackManager)GameHost.Find("ChapterOneAttackManager");
             play.Press("CustomSlot.SetBet 10");
             Assert.Equal(10, ChapterOneAttackManager.betSize);
-            string start = play.Show();
             SpinUntil(play, () => !play.Show().Contains("heroHealthText \"60/60\"") && !play.Show().Contains(fight.enemyHealthText.text.Split('/')[1] + "/"));
             Assert.NotEqual(1000, GameInfo.staticBalance);
             SpinUntil(play, () => play.Show().Contains("textHint \"WIN\""));
