@@ -87,7 +87,7 @@ public class ChapterFourManager : MonoBehaviour {
 
 		// currentLevel is read once here. LevelControl compares it against 76 to 100, and any
 		// other value leaves every level field at whatever it held before.
-		currentLevel = LevelData.currentLevel;								// This sets the current level value to the value in the PlayerDataClass
+		currentLevel = LevelData.currentLevel;								// This sets the current level value to the value in LevelData
 		// LoadHeros has to run after both containers are loaded, since it indexes pc.player. It
 		// also has to run before LevelControl, which builds every hero dialog sprite and name from
 		// the texture and skin indexes it fills in.
@@ -701,7 +701,7 @@ public class ChapterFourManager : MonoBehaviour {
 
 			levelCoinsWin = 1000;											// Sets the value of the coins won
 
-			// Both stats rise by half, truncated. A player at level 91 rolls at most 141 attack
+			// Both stats rise by half, truncated. A player at level 91 rolls at most 140 attack
 			// and 11039 health, which become 210 and 16558.
 			enemyHealth = enemyHealth + (enemyHealth / 2);					// Increases the value of the enemy health
 			enemyAttackPower = enemyAttackPower + (enemyAttackPower / 2);	// Increases the value of the enemy attack power

@@ -60,9 +60,8 @@ public class ChapterThreeManager : MonoBehaviour
     public int enemyAttackPower;
 
     /// <summary>
-    /// Set per stage next to up to five dialog slots. In most stages it is one less than the number
-    /// of lines set, but not in all of them, so check it against the slots whenever you edit a
-    /// stage.
+    /// Set per stage next to up to five dialog slots: one less than the number of lines set, so
+    /// check it against the slots whenever you edit a stage.
     /// </summary>
     public int convoMax;
     /// <summary>
@@ -772,12 +771,11 @@ public class ChapterThreeManager : MonoBehaviour
     /// </summary>
     void GenerateEnemyAttackPower()
     {
-        // This local shadows the public field named level, so that field is never written here.
-        int level = PlayerData.playerOneLvl;
+        int playerOneLvl = PlayerData.playerOneLvl;
 
         // Random.Range with int arguments excludes the maximum. For level 1, attack is 4 or 5 and
         // health is 150 to 239.
-        if (level == 1)
+        if (playerOneLvl == 1)
         {
             // Across the table, the attack minimum is level + 3. For example, level 50 gives 53.
             enemyAttackPower = Random.Range(4, 6);
@@ -786,49 +784,49 @@ public class ChapterThreeManager : MonoBehaviour
             enemyHealth = Random.Range(150, 240);
         }
 
-        if (level == 2)
+        if (playerOneLvl == 2)
         {
             enemyAttackPower = Random.Range(5, 8);
             enemyHealth = Random.Range(225, 360);
         }
 
-        if (level == 3)
+        if (playerOneLvl == 3)
         {
             enemyAttackPower = Random.Range(6, 9);
             enemyHealth = Random.Range(300, 480);
         }
 
-        if (level == 4)
+        if (playerOneLvl == 4)
         {
             enemyAttackPower = Random.Range(7, 11);
             enemyHealth = Random.Range(375, 600);
         }
 
-        if (level == 5)
+        if (playerOneLvl == 5)
         {
             enemyAttackPower = Random.Range(8, 12);
             enemyHealth = Random.Range(450, 720);
         }
 
-        if (level == 6)
+        if (playerOneLvl == 6)
         {
             enemyAttackPower = Random.Range(9, 14);
             enemyHealth = Random.Range(525, 840);
         }
 
-        if (level == 7)
+        if (playerOneLvl == 7)
         {
             enemyAttackPower = Random.Range(10, 15);
             enemyHealth = Random.Range(600, 960);
         }
 
-        if (level == 8)
+        if (playerOneLvl == 8)
         {
             enemyAttackPower = Random.Range(11, 17);
             enemyHealth = Random.Range(675, 1080);
         }
 
-        if (level == 9)
+        if (playerOneLvl == 9)
         {
             enemyAttackPower = Random.Range(12, 18);
             enemyHealth = Random.Range(750, 1200);
@@ -836,541 +834,541 @@ public class ChapterThreeManager : MonoBehaviour
 
         // The health minimum for this level is 852, which is off the 75 × (level + 1) line
         // followed by the other levels.
-        if (level == 10)
+        if (playerOneLvl == 10)
         {
             enemyAttackPower = Random.Range(13, 20);
             enemyHealth = Random.Range(852, 1320);
         }
 
-        if (level == 11)
+        if (playerOneLvl == 11)
         {
             enemyAttackPower = Random.Range(14, 21);
             enemyHealth = Random.Range(900, 1440);
         }
 
-        if (level == 12)
+        if (playerOneLvl == 12)
         {
             enemyAttackPower = Random.Range(15, 23);
             enemyHealth = Random.Range(975, 1560);
         }
 
-        if (level == 13)
+        if (playerOneLvl == 13)
         {
             enemyAttackPower = Random.Range(16, 24);
             enemyHealth = Random.Range(1050, 1680);
         }
 
-        if (level == 14)
+        if (playerOneLvl == 14)
         {
             enemyAttackPower = Random.Range(17, 26);
             enemyHealth = Random.Range(1125, 1800);
         }
 
-        if (level == 15)
+        if (playerOneLvl == 15)
         {
             enemyAttackPower = Random.Range(18, 27);
             enemyHealth = Random.Range(1200, 1920);
         }
 
-        if (level == 16)
+        if (playerOneLvl == 16)
         {
             enemyAttackPower = Random.Range(19, 29);
             enemyHealth = Random.Range(1275, 2040);
         }
 
-        if (level == 17)
+        if (playerOneLvl == 17)
         {
             enemyAttackPower = Random.Range(20, 30);
             enemyHealth = Random.Range(1350, 2160);
         }
 
-        if (level == 18)
+        if (playerOneLvl == 18)
         {
             enemyAttackPower = Random.Range(21, 32);
             enemyHealth = Random.Range(1425, 2280);
         }
 
-        if (level == 19)
+        if (playerOneLvl == 19)
         {
             enemyAttackPower = Random.Range(22, 33);
             enemyHealth = Random.Range(1500, 2400);
         }
 
-        if (level == 20)
+        if (playerOneLvl == 20)
         {
             enemyAttackPower = Random.Range(23, 35);
             enemyHealth = Random.Range(1575, 2520);
         }
 
-        if (level == 21)
+        if (playerOneLvl == 21)
         {
             enemyAttackPower = Random.Range(24, 36);
             enemyHealth = Random.Range(1650, 2640);
         }
 
-        if (level == 22)
+        if (playerOneLvl == 22)
         {
             enemyAttackPower = Random.Range(25, 38);
             enemyHealth = Random.Range(1725, 2760);
         }
 
-        if (level == 23)
+        if (playerOneLvl == 23)
         {
             enemyAttackPower = Random.Range(26, 39);
             enemyHealth = Random.Range(1800, 2880);
         }
 
-        if (level == 24)
+        if (playerOneLvl == 24)
         {
             enemyAttackPower = Random.Range(27, 41);
             enemyHealth = Random.Range(1875, 3000);
         }
 
-        if (level == 25)
+        if (playerOneLvl == 25)
         {
             enemyAttackPower = Random.Range(28, 42);
             enemyHealth = Random.Range(1950, 3120);
         }
 
-        if (level == 26)
+        if (playerOneLvl == 26)
         {
             enemyAttackPower = Random.Range(29, 44);
             enemyHealth = Random.Range(2025, 3240);
         }
 
-        if (level == 27)
+        if (playerOneLvl == 27)
         {
             enemyAttackPower = Random.Range(30, 45);
             enemyHealth = Random.Range(2100, 3360);
         }
 
-        if (level == 28)
+        if (playerOneLvl == 28)
         {
             enemyAttackPower = Random.Range(31, 47);
             enemyHealth = Random.Range(2175, 3480);
         }
 
-        if (level == 29)
+        if (playerOneLvl == 29)
         {
             enemyAttackPower = Random.Range(32, 48);
             enemyHealth = Random.Range(2250, 3600);
         }
 
-        if (level == 30)
+        if (playerOneLvl == 30)
         {
             enemyAttackPower = Random.Range(33, 50);
             enemyHealth = Random.Range(2325, 3720);
         }
 
-        if (level == 31)
+        if (playerOneLvl == 31)
         {
             enemyAttackPower = Random.Range(34, 51);
             enemyHealth = Random.Range(2400, 3840);
         }
 
-        if (level == 32)
+        if (playerOneLvl == 32)
         {
             enemyAttackPower = Random.Range(35, 53);
             enemyHealth = Random.Range(2475, 3960);
         }
 
-        if (level == 33)
+        if (playerOneLvl == 33)
         {
             enemyAttackPower = Random.Range(36, 54);
             enemyHealth = Random.Range(2550, 4080);
         }
 
-        if (level == 34)
+        if (playerOneLvl == 34)
         {
             enemyAttackPower = Random.Range(37, 56);
             enemyHealth = Random.Range(2625, 4200);
         }
 
-        if (level == 35)
+        if (playerOneLvl == 35)
         {
             enemyAttackPower = Random.Range(38, 57);
             enemyHealth = Random.Range(2700, 4320);
         }
 
-        if (level == 36)
+        if (playerOneLvl == 36)
         {
             enemyAttackPower = Random.Range(39, 59);
             enemyHealth = Random.Range(2775, 4440);
         }
 
-        if (level == 37)
+        if (playerOneLvl == 37)
         {
             enemyAttackPower = Random.Range(40, 60);
             enemyHealth = Random.Range(2850, 4560);
         }
 
-        if (level == 38)
+        if (playerOneLvl == 38)
         {
             enemyAttackPower = Random.Range(41, 62);
             enemyHealth = Random.Range(2925, 4680);
         }
 
-        if (level == 39)
+        if (playerOneLvl == 39)
         {
             enemyAttackPower = Random.Range(42, 63);
             enemyHealth = Random.Range(3000, 4800);
         }
 
-        if (level == 40)
+        if (playerOneLvl == 40)
         {
             enemyAttackPower = Random.Range(43, 65);
             enemyHealth = Random.Range(3075, 4920);
         }
 
-        if (level == 41)
+        if (playerOneLvl == 41)
         {
             enemyAttackPower = Random.Range(44, 66);
             enemyHealth = Random.Range(3150, 5040);
         }
 
-        if (level == 42)
+        if (playerOneLvl == 42)
         {
             enemyAttackPower = Random.Range(45, 68);
             enemyHealth = Random.Range(3225, 5160);
         }
 
-        if (level == 43)
+        if (playerOneLvl == 43)
         {
             enemyAttackPower = Random.Range(46, 69);
             enemyHealth = Random.Range(3300, 5280);
         }
 
-        if (level == 44)
+        if (playerOneLvl == 44)
         {
             enemyAttackPower = Random.Range(47, 71);
             enemyHealth = Random.Range(3375, 5400);
         }
 
-        if (level == 45)
+        if (playerOneLvl == 45)
         {
             enemyAttackPower = Random.Range(48, 72);
             enemyHealth = Random.Range(3450, 5520);
         }
 
-        if (level == 46)
+        if (playerOneLvl == 46)
         {
             enemyAttackPower = Random.Range(49, 74);
             enemyHealth = Random.Range(3525, 5640);
         }
 
-        if (level == 47)
+        if (playerOneLvl == 47)
         {
             enemyAttackPower = Random.Range(50, 75);
             enemyHealth = Random.Range(3600, 5760);
         }
 
-        if (level == 48)
+        if (playerOneLvl == 48)
         {
             enemyAttackPower = Random.Range(51, 77);
             enemyHealth = Random.Range(3675, 5880);
         }
 
-        if (level == 49)
+        if (playerOneLvl == 49)
         {
             enemyAttackPower = Random.Range(52, 78);
             enemyHealth = Random.Range(3750, 6000);
         }
 
-        if (level == 50)
+        if (playerOneLvl == 50)
         {
             enemyAttackPower = Random.Range(53, 80);
             enemyHealth = Random.Range(3825, 6120);
         }
 
-        if (level == 51)
+        if (playerOneLvl == 51)
         {
             enemyAttackPower = Random.Range(54, 81);
             enemyHealth = Random.Range(3900, 6240);
         }
 
-        if (level == 52)
+        if (playerOneLvl == 52)
         {
             enemyAttackPower = Random.Range(55, 83);
             enemyHealth = Random.Range(3975, 6360);
         }
 
-        if (level == 53)
+        if (playerOneLvl == 53)
         {
             enemyAttackPower = Random.Range(56, 84);
             enemyHealth = Random.Range(4050, 6480);
         }
 
-        if (level == 54)
+        if (playerOneLvl == 54)
         {
             enemyAttackPower = Random.Range(57, 86);
             enemyHealth = Random.Range(4125, 6600);
         }
 
-        if (level == 55)
+        if (playerOneLvl == 55)
         {
             enemyAttackPower = Random.Range(58, 87);
             enemyHealth = Random.Range(4200, 6720);
         }
 
-        if (level == 56)
+        if (playerOneLvl == 56)
         {
             enemyAttackPower = Random.Range(59, 89);
             enemyHealth = Random.Range(4275, 6840);
         }
 
-        if (level == 57)
+        if (playerOneLvl == 57)
         {
             enemyAttackPower = Random.Range(60, 90);
             enemyHealth = Random.Range(4350, 6960);
         }
 
-        if (level == 58)
+        if (playerOneLvl == 58)
         {
             enemyAttackPower = Random.Range(61, 92);
             enemyHealth = Random.Range(4425, 7080);
         }
 
-        if (level == 59)
+        if (playerOneLvl == 59)
         {
             enemyAttackPower = Random.Range(62, 93);
             enemyHealth = Random.Range(4500, 7200);
         }
 
-        if (level == 60)
+        if (playerOneLvl == 60)
         {
             enemyAttackPower = Random.Range(63, 95);
             enemyHealth = Random.Range(4575, 7320);
         }
 
-        if (level == 61)
+        if (playerOneLvl == 61)
         {
             enemyAttackPower = Random.Range(64, 96);
             enemyHealth = Random.Range(4650, 7440);
         }
 
-        if (level == 62)
+        if (playerOneLvl == 62)
         {
             enemyAttackPower = Random.Range(65, 98);
             enemyHealth = Random.Range(4725, 7560);
         }
 
-        if (level == 63)
+        if (playerOneLvl == 63)
         {
             enemyAttackPower = Random.Range(66, 99);
             enemyHealth = Random.Range(4800, 7680);
         }
 
-        if (level == 64)
+        if (playerOneLvl == 64)
         {
             enemyAttackPower = Random.Range(67, 101);
             enemyHealth = Random.Range(4875, 7800);
         }
 
-        if (level == 65)
+        if (playerOneLvl == 65)
         {
             enemyAttackPower = Random.Range(68, 102);
             enemyHealth = Random.Range(4950, 7920);
         }
 
-        if (level == 66)
+        if (playerOneLvl == 66)
         {
             enemyAttackPower = Random.Range(69, 104);
             enemyHealth = Random.Range(5025, 8040);
         }
 
-        if (level == 67)
+        if (playerOneLvl == 67)
         {
             enemyAttackPower = Random.Range(70, 105);
             enemyHealth = Random.Range(5100, 8160);
         }
 
-        if (level == 68)
+        if (playerOneLvl == 68)
         {
             enemyAttackPower = Random.Range(71, 107);
             enemyHealth = Random.Range(5175, 8280);
         }
 
-        if (level == 69)
+        if (playerOneLvl == 69)
         {
             enemyAttackPower = Random.Range(72, 108);
             enemyHealth = Random.Range(5250, 8400);
         }
 
-        if (level == 70)
+        if (playerOneLvl == 70)
         {
             enemyAttackPower = Random.Range(73, 110);
             enemyHealth = Random.Range(5325, 8520);
         }
 
-        if (level == 71)
+        if (playerOneLvl == 71)
         {
             enemyAttackPower = Random.Range(74, 111);
             enemyHealth = Random.Range(5400, 8640);
         }
 
-        if (level == 72)
+        if (playerOneLvl == 72)
         {
             enemyAttackPower = Random.Range(75, 113);
             enemyHealth = Random.Range(5475, 8760);
         }
 
-        if (level == 73)
+        if (playerOneLvl == 73)
         {
             enemyAttackPower = Random.Range(76, 114);
             enemyHealth = Random.Range(5550, 8880);
         }
 
-        if (level == 74)
+        if (playerOneLvl == 74)
         {
             enemyAttackPower = Random.Range(77, 116);
             enemyHealth = Random.Range(5625, 9000);
         }
 
-        if (level == 75)
+        if (playerOneLvl == 75)
         {
             enemyAttackPower = Random.Range(78, 117);
             enemyHealth = Random.Range(5700, 9120);
         }
 
-        if (level == 76)
+        if (playerOneLvl == 76)
         {
             enemyAttackPower = Random.Range(79, 119);
             enemyHealth = Random.Range(5775, 9240);
         }
 
-        if (level == 77)
+        if (playerOneLvl == 77)
         {
             enemyAttackPower = Random.Range(80, 120);
             enemyHealth = Random.Range(5850, 9360);
         }
 
-        if (level == 78)
+        if (playerOneLvl == 78)
         {
             enemyAttackPower = Random.Range(81, 122);
             enemyHealth = Random.Range(5925, 9480);
         }
 
-        if (level == 79)
+        if (playerOneLvl == 79)
         {
             enemyAttackPower = Random.Range(82, 123);
             enemyHealth = Random.Range(6000, 9600);
         }
 
-        if (level == 80)
+        if (playerOneLvl == 80)
         {
             enemyAttackPower = Random.Range(83, 125);
             enemyHealth = Random.Range(6075, 9720);
         }
 
-        if (level == 81)
+        if (playerOneLvl == 81)
         {
             enemyAttackPower = Random.Range(84, 126);
             enemyHealth = Random.Range(6150, 9840);
         }
 
-        if (level == 82)
+        if (playerOneLvl == 82)
         {
             enemyAttackPower = Random.Range(85, 128);
             enemyHealth = Random.Range(6225, 9960);
         }
 
-        if (level == 83)
+        if (playerOneLvl == 83)
         {
             enemyAttackPower = Random.Range(86, 129);
             enemyHealth = Random.Range(6300, 10080);
         }
 
-        if (level == 84)
+        if (playerOneLvl == 84)
         {
             enemyAttackPower = Random.Range(87, 131);
             enemyHealth = Random.Range(6375, 10200);
         }
 
-        if (level == 85)
+        if (playerOneLvl == 85)
         {
             enemyAttackPower = Random.Range(88, 132);
             enemyHealth = Random.Range(6450, 10320);
         }
 
-        if (level == 86)
+        if (playerOneLvl == 86)
         {
             enemyAttackPower = Random.Range(89, 134);
             enemyHealth = Random.Range(6525, 10440);
         }
 
-        if (level == 87)
+        if (playerOneLvl == 87)
         {
             enemyAttackPower = Random.Range(90, 135);
             enemyHealth = Random.Range(6600, 10560);
         }
 
-        if (level == 88)
+        if (playerOneLvl == 88)
         {
             enemyAttackPower = Random.Range(91, 137);
             enemyHealth = Random.Range(6675, 10680);
         }
 
-        if (level == 89)
+        if (playerOneLvl == 89)
         {
             enemyAttackPower = Random.Range(92, 138);
             enemyHealth = Random.Range(6750, 10800);
         }
 
-        if (level == 90)
+        if (playerOneLvl == 90)
         {
             enemyAttackPower = Random.Range(93, 140);
             enemyHealth = Random.Range(6825, 10920);
         }
 
-        if (level == 91)
+        if (playerOneLvl == 91)
         {
             enemyAttackPower = Random.Range(94, 141);
             enemyHealth = Random.Range(6900, 11040);
         }
 
-        if (level == 92)
+        if (playerOneLvl == 92)
         {
             enemyAttackPower = Random.Range(95, 143);
             enemyHealth = Random.Range(6975, 11160);
         }
 
-        if (level == 93)
+        if (playerOneLvl == 93)
         {
             enemyAttackPower = Random.Range(96, 144);
             enemyHealth = Random.Range(7050, 11280);
         }
 
-        if (level == 94)
+        if (playerOneLvl == 94)
         {
             enemyAttackPower = Random.Range(97, 146);
             enemyHealth = Random.Range(7125, 11400);
         }
 
-        if (level == 95)
+        if (playerOneLvl == 95)
         {
             enemyAttackPower = Random.Range(98, 147);
             enemyHealth = Random.Range(7200, 11520);
         }
 
-        if (level == 96)
+        if (playerOneLvl == 96)
         {
             enemyAttackPower = Random.Range(99, 149);
             enemyHealth = Random.Range(7275, 11640);
         }
 
-        if (level == 97)
+        if (playerOneLvl == 97)
         {
             enemyAttackPower = Random.Range(100, 150);
             enemyHealth = Random.Range(7350, 11760);
         }
 
-        if (level == 98)
+        if (playerOneLvl == 98)
         {
             enemyAttackPower = Random.Range(101, 152);
             enemyHealth = Random.Range(7425, 11880);
         }
 
-        if (level == 99)
+        if (playerOneLvl == 99)
         {
             enemyAttackPower = Random.Range(102, 153);
             enemyHealth = Random.Range(7500, 12000);
@@ -1378,7 +1376,7 @@ public class ChapterThreeManager : MonoBehaviour
 
         // This is the highest level handled. Attack rolls 103 to 154 and health rolls 7575 to
         // 12119.
-        if (level == 100)
+        if (playerOneLvl == 100)
         {
             enemyAttackPower = Random.Range(103, 155);
             enemyHealth = Random.Range(7575, 12120);

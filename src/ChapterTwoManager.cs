@@ -45,7 +45,7 @@ public class ChapterTwoManager : MonoBehaviour
     public int enemyHealth;
     //Enemy attack power of the strongest monster
     public int enemyAttackPower;
-    //Conversation max, the number of convoBinding to set to show for the level.
+    //Conversation max, the index of the last bubble to show for the level.
     public int convoMax;
 
     //This is the dialog data that we are going to load the level with, I've done a few levels this way, but it's a bit slack to stuff everything in the "switch" method below
@@ -141,7 +141,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 26)//26
         {
             //------------------LEVEL 26-----------
-            //There is an alt convo on this level, convoBinding = 3!
+            //There is an alt convo on this level, convoMax = 3!
             convoMax = 3;
             
             //Dialog 1
@@ -186,7 +186,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 27)//27
         {
             //------------------LEVEL 27-----------
-            //There is an alt convo on this level, convoBinding = 3!
+            //There is an alt convo on this level, convoMax = 3!
             convoMax = 3;
 
             //Dialog 1
@@ -231,7 +231,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 28)//28
         {
             //------------------LEVEL 28-----------
-            //There is an alt convo on this level, convoBinding = 4!
+            //There is an alt convo on this level, convoMax = 4!
             convoMax = 4;
 
             //Dialog 1
@@ -280,7 +280,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 29)//29
         {
             //------------------LEVEL 29-----------
-            //There is an alt convo on this level, convoBinding = 3!
+            //There is an alt convo on this level, convoMax = 3!
             convoMax = 3;
 
             //Dialog 1
@@ -324,7 +324,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 30)//30
         {
             //------------------LEVEL 30-----------
-            //There is an alt convo on this level, convoBinding = 2!
+            //There is an alt convo on this level, convoMax = 2!
             convoMax = 2;
 
             //Dialog 1
@@ -363,7 +363,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 31)//31
         {
             //------------------LEVEL 31-----------
-            //There is an alt convo on this level, convoBinding = 3!
+            //There is an alt convo on this level, convoMax = 3!
             convoMax = 3;
 
             //Dialog 1
@@ -407,7 +407,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 32)//32
         {
             //------------------LEVEL 32-----------
-            //There is an alt convo on this level, convoBinding = 4!
+            //There is an alt convo on this level, convoMax = 4!
             convoMax = 4;
 
             //Dialog 1
@@ -432,8 +432,7 @@ public class ChapterTwoManager : MonoBehaviour
 
             //Dialog 5
             dialog5Sprite = LoadImagesM.textures[mc.monsters[49].textureID];
-            // The doubled semicolon is an empty statement and has no effect.
-            dialog5Name = "" + mc.monsters[49].name; ;
+            dialog5Name = "" + mc.monsters[49].name;
             dialog5Text = ("LEAVE!");
 
             //This levels background is number 0
@@ -461,7 +460,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 33)//33
         {
             //------------------LEVEL 33-----------
-            //There is an alt convo on this level, convoBinding = 4!
+            //There is an alt convo on this level, convoMax = 4!
             convoMax = 4;
 
             //Dialog 1
@@ -481,7 +480,7 @@ public class ChapterTwoManager : MonoBehaviour
 
             //Dialog 4
             dialog4Sprite = LoadImagesM.textures[mc.monsters[11].textureID];
-            dialog4Name = "" + mc.monsters[11].name; ;
+            dialog4Name = "" + mc.monsters[11].name;
             dialog4Text = ("Grrrrr");
 
             //Dialog 5
@@ -509,7 +508,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 34)//34
         {
             //------------------LEVEL 34-----------
-            //There is an alt convo on this level, convoBinding = 4!
+            //There is an alt convo on this level, convoMax = 4!
             convoMax = 4;
 
             //Dialog 1
@@ -557,7 +556,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 35)//35
         {
             //------------------LEVEL 35-----------
-            //There is no alt convo on this level, convoBinding = 0!
+            //There is no alt convo on this level, convoMax = 0!
             convoMax = 0;
             //Dialog 1
             dialog1Sprite = LoadImagesC.textures[hero3Texture];
@@ -584,7 +583,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 36)//36
         {
             //------------------LEVEL 36-----------
-            //There is an alt convo on this level, convoBinding = 3!
+            //There is an alt convo on this level, convoMax = 3!
             convoMax = 3;
 
             //Dialog 1
@@ -628,7 +627,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 37)//37
         {
             //------------------LEVEL 37-----------
-            //There is an alt convo on this level, convoBinding = 4!
+            //There is an alt convo on this level, convoMax = 4!
             convoMax = 4;
 
             //Dialog 1
@@ -678,7 +677,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 38)//38
         {
             //------------------LEVEL 38-----------
-            //There is an alt convo on this level, convoBinding = 3!
+            //There is an alt convo on this level, convoMax = 3!
             convoMax = 3;
 
             //Dialog 1
@@ -725,7 +724,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 39)//39
         {
             //------------------LEVEL 39-----------
-            //There is an alt convo on this level, convoBinding = 3!
+            //There is an alt convo on this level, convoMax = 3!
             convoMax = 3;
 
             //Dialog 1
@@ -769,7 +768,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 40)//40
         {
             //------------------LEVEL 40-----------
-            //There is an alt convo on this level, convoBinding = 3!
+            //There is an alt convo on this level, convoMax = 3!
             convoMax = 3;
 
             //Dialog 1
@@ -819,7 +818,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 41)//41
         {
             //------------------LEVEL 41-----------
-            //There is an alt convo on this level, convoBinding = 3!
+            //There is an alt convo on this level, convoMax = 3!
             convoMax = 3;
 
             //Dialog 1
@@ -862,7 +861,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 42)//42
         {
             //------------------LEVEL 42-----------
-            //There is an alt convo on this level, convoBinding = 3!
+            //There is an alt convo on this level, convoMax = 3!
             convoMax = 3;
 
             //Dialog 1
@@ -905,7 +904,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 43)//43
         {
             //------------------LEVEL 43-----------
-            //There is an alt convo on this level, convoBinding = 4!
+            //There is an alt convo on this level, convoMax = 4!
             convoMax = 4;
 
             //Dialog 1
@@ -953,7 +952,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 44)//44
         {
             //------------------LEVEL 44-----------
-            //There is an alt convo on this level, convoBinding = 4!
+            //There is an alt convo on this level, convoMax = 4!
             convoMax = 4;
 
             //Dialog 1
@@ -1001,7 +1000,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 45)//45
         {
             //------------------LEVEL 45-----------
-            //There is an alt convo on this level, convoBinding = 2!
+            //There is an alt convo on this level, convoMax = 2!
             convoMax = 2;
 
             //Dialog 1
@@ -1037,8 +1036,8 @@ public class ChapterTwoManager : MonoBehaviour
         }
         if (currentLevel == 46)//46
         {
-            ///------------------LEVEL 46-----------
-            //There is an alt convo on this level, convoBinding = 4!
+            //------------------LEVEL 46-----------
+            //There is an alt convo on this level, convoMax = 4!
             convoMax = 4;
 
             //Dialog 1
@@ -1093,7 +1092,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 47)//47
         {
             //------------------LEVEL 47-----------
-            //There is an alt convo on this level, convoBinding = 4!
+            //There is an alt convo on this level, convoMax = 4!
             convoMax = 4;
 
             //Dialog 1
@@ -1141,7 +1140,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 48)//48
         {
             //------------------LEVEL 48-----------
-            //There is an alt convo on this level, convoBinding = 4!
+            //There is an alt convo on this level, convoMax = 4!
             convoMax = 4;
 
             //Dialog 1
@@ -1189,7 +1188,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 49)//49
         {
             //------------------LEVEL 49-----------
-            //There is an alt convo on this level, convoBinding = 3!
+            //There is an alt convo on this level, convoMax = 3!
             convoMax = 3;
 
             //Dialog 1
@@ -1232,7 +1231,7 @@ public class ChapterTwoManager : MonoBehaviour
         if (currentLevel == 50)
         {
             //------------------LEVEL 50-----------
-            //There is an alt convo on this level, convoBinding = 3!
+            //There is an alt convo on this level, convoMax = 3!
             convoMax = 3;
 
             //Dialog 1

@@ -18,15 +18,15 @@ public class CoinManager : MonoBehaviour
 
     public void Save()
     {
-        BinaryFormatter file = new BinaryFormatter();
+        BinaryFormatter formatter = new BinaryFormatter();
         // File.Create replaces any earlier save with the current balance.
-        FileStream data = File.Create(Application.persistentDataPath + "/coinsData.dat");
+        FileStream stream = File.Create(Application.persistentDataPath + "/coinsData.dat");
 
         goldCoinsSave saveFile = new goldCoinsSave();
         saveFile.goldCoins = goldCoins;
 
-        file.Serialize(data, saveFile);
-        data.Close();
+        formatter.Serialize(stream, saveFile);
+        stream.Close();
     }
 
     /// <summary>
@@ -36,13 +36,12 @@ public class CoinManager : MonoBehaviour
     {
         if (File.Exists(Application.persistentDataPath + "/coinsData.dat"))
         {
-            BinaryFormatter file = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
             // The binder rejects any serialized type other than goldCoinsSave, so reading a file
             // of another type throws.
-            file.Binder = new SaveDataBinder(typeof(goldCoinsSave));
-            using FileStream data = File.Open(Application.persistentDataPath + "/coinsData.dat", FileMode.Open);
-            goldCoinsSave saveFile = (goldCoinsSave)file.Deserialize(data);
-            data.Close();
+            formatter.Binder = new SaveDataBinder(typeof(goldCoinsSave));
+            using FileStream stream = File.Open(Application.persistentDataPath + "/coinsData.dat", FileMode.Open);
+            goldCoinsSave saveFile = (goldCoinsSave)formatter.Deserialize(stream);
 
             goldCoins = saveFile.goldCoins;
         }

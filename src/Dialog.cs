@@ -83,14 +83,13 @@ public class Dialog : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Builds bubble number convo. The parameter hides the field of the same name. Only indices 0
-	/// to 4 produce a bubble, so a convoMax above 4 only adds silent two-second waits before the
-	/// fight button appears.
+	/// Builds the bubble of that index. Only indices 0 to 4 produce a bubble, so a convoMax above 4
+	/// only adds silent two-second waits before the fight button appears.
 	/// </summary>
-	void DialogWorkings(int convo){
+	void DialogWorkings(int bubble){
 		// Even indices use the right-hand template and odd indices use the left. The speaker
 		// alternates on each line.
-		if (convo == 0) {
+		if (bubble == 0) {
 			GameObject instObj = Instantiate (characterDialogRight);
 			instObj.transform.SetParent (thisGameObject.transform);
 			instObj.transform.localPosition = characterDialogRight.transform.position;
@@ -103,36 +102,36 @@ public class Dialog : MonoBehaviour {
 				// This relies on the template's Text order from GetComponentsInChildren. The
 				// dialogue text must come first and the name second. The template needs at least
 				// two Text children, or the index below throws.
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = endlessManager.dialog1Name;
-				text2 [0].text = endlessManager.dialog1Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = endlessManager.dialog1Name;
+				texts [0].text = endlessManager.dialog1Text;
 			}
 			if (LevelData.chapter == 1 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager.dialog1Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager.dialog1Name;
-				text2 [0].text = levelManager.dialog1Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager.dialog1Name;
+				texts [0].text = levelManager.dialog1Text;
 			}
 			if (LevelData.chapter == 2 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager2.dialog1Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager2.dialog1Name;
-				text2 [0].text = levelManager2.dialog1Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager2.dialog1Name;
+				texts [0].text = levelManager2.dialog1Text;
 			}
 			if (LevelData.chapter == 3 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager3.dialog1Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager3.dialog1Name;
-				text2 [0].text = levelManager3.dialog1Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager3.dialog1Name;
+				texts [0].text = levelManager3.dialog1Text;
 			}
 			if (LevelData.chapter == 4 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager4.dialog1Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager4.dialog1Name;
-				text2 [0].text = levelManager4.dialog1Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager4.dialog1Name;
+				texts [0].text = levelManager4.dialog1Text;
 			}
 		}
-		if (convo == 1) { 
+		if (bubble == 1) { 
 			GameObject instObj = Instantiate (characterDialogLeft);
 			instObj.transform.SetParent (thisGameObject.transform);
 			instObj.transform.localPosition = characterDialogLeft.transform.position;
@@ -142,36 +141,36 @@ public class Dialog : MonoBehaviour {
 				// Line N of the conversation reads the manager's dialog(N+1) fields. Here index 1
 				// reads dialog2.
 				instObj.GetComponent<Image> ().sprite = endlessManager.dialog2Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = endlessManager.dialog2Name;
-				text2 [0].text = endlessManager.dialog2Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = endlessManager.dialog2Name;
+				texts [0].text = endlessManager.dialog2Text;
 			}
 			if (LevelData.chapter == 1 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager.dialog2Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager.dialog2Name;
-				text2 [0].text = levelManager.dialog2Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager.dialog2Name;
+				texts [0].text = levelManager.dialog2Text;
 			}
 			if (LevelData.chapter == 2 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager2.dialog2Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager2.dialog2Name;
-				text2 [0].text = levelManager2.dialog2Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager2.dialog2Name;
+				texts [0].text = levelManager2.dialog2Text;
 			}
 			if (LevelData.chapter == 3 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager3.dialog2Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager3.dialog2Name;
-				text2 [0].text = levelManager3.dialog2Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager3.dialog2Name;
+				texts [0].text = levelManager3.dialog2Text;
 			}
 			if (LevelData.chapter == 4 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager4.dialog2Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager4.dialog2Name;
-				text2 [0].text = levelManager4.dialog2Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager4.dialog2Name;
+				texts [0].text = levelManager4.dialog2Text;
 			}
 		}
-		if (convo == 2) { 
+		if (bubble == 2) { 
 			GameObject instObj = Instantiate (characterDialogRight);
 			instObj.transform.SetParent (thisGameObject.transform);
 			// Bubbles 2 to 4 override only the height, stacking down the screen 165 units apart:
@@ -182,36 +181,36 @@ public class Dialog : MonoBehaviour {
 			instObj.transform.localScale = new Vector3 (1, 1, 1);
 			if (LevelData.endlessMode == true) {
 				instObj.GetComponent<Image> ().sprite = endlessManager.dialog3Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = endlessManager.dialog3Name;
-				text2 [0].text = endlessManager.dialog3Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = endlessManager.dialog3Name;
+				texts [0].text = endlessManager.dialog3Text;
 			}
 			if (LevelData.chapter == 1 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager.dialog3Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager.dialog3Name;
-				text2 [0].text = levelManager.dialog3Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager.dialog3Name;
+				texts [0].text = levelManager.dialog3Text;
 			}
 			if (LevelData.chapter == 2 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager2.dialog3Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager2.dialog3Name;
-				text2 [0].text = levelManager2.dialog3Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager2.dialog3Name;
+				texts [0].text = levelManager2.dialog3Text;
 			}
 			if (LevelData.chapter == 3 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager3.dialog3Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager3.dialog3Name;
-				text2 [0].text = levelManager3.dialog3Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager3.dialog3Name;
+				texts [0].text = levelManager3.dialog3Text;
 			}
 			if (LevelData.chapter == 4 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager4.dialog3Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager4.dialog3Name;
-				text2 [0].text = levelManager4.dialog3Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager4.dialog3Name;
+				texts [0].text = levelManager4.dialog3Text;
 			}
 		}
-		if (convo == 3) { 
+		if (bubble == 3) { 
 			GameObject instObj = Instantiate (characterDialogLeft);
 			instObj.transform.SetParent (thisGameObject.transform);
 			instObj.transform.localPosition = new Vector3(characterDialogLeft.transform.position.x, -45, characterDialogLeft.transform.position.z);
@@ -219,36 +218,36 @@ public class Dialog : MonoBehaviour {
 			instObj.transform.localScale = new Vector3 (1, 1, 1);
 			if (LevelData.endlessMode == true) {
 				instObj.GetComponent<Image> ().sprite = endlessManager.dialog4Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = endlessManager.dialog4Name;
-				text2 [0].text = endlessManager.dialog4Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = endlessManager.dialog4Name;
+				texts [0].text = endlessManager.dialog4Text;
 			}
 			if (LevelData.chapter == 1 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager.dialog4Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager.dialog4Name;
-				text2 [0].text = levelManager.dialog4Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager.dialog4Name;
+				texts [0].text = levelManager.dialog4Text;
 			}
 			if (LevelData.chapter == 2 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager2.dialog4Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager2.dialog4Name;
-				text2 [0].text = levelManager2.dialog4Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager2.dialog4Name;
+				texts [0].text = levelManager2.dialog4Text;
 			}
 			if (LevelData.chapter == 3 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager3.dialog4Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager3.dialog4Name;
-				text2 [0].text = levelManager3.dialog4Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager3.dialog4Name;
+				texts [0].text = levelManager3.dialog4Text;
 			}
 			if (LevelData.chapter == 4 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager4.dialog4Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager4.dialog4Name;
-				text2 [0].text = levelManager4.dialog4Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager4.dialog4Name;
+				texts [0].text = levelManager4.dialog4Text;
 			}
 		}
-		if (convo == 4) { 
+		if (bubble == 4) { 
 			GameObject instObj = Instantiate (characterDialogRight);
 			instObj.transform.SetParent (thisGameObject.transform);
 			instObj.transform.localPosition = new Vector3(characterDialogRight.transform.position.x, -210, characterDialogRight.transform.position.z);
@@ -256,33 +255,33 @@ public class Dialog : MonoBehaviour {
 			instObj.transform.localScale = new Vector3 (1, 1, 1);
 			if (LevelData.endlessMode == true) {
 				instObj.GetComponent<Image> ().sprite = endlessManager.dialog5Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = endlessManager.dialog5Name;
-				text2 [0].text = endlessManager.dialog5Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = endlessManager.dialog5Name;
+				texts [0].text = endlessManager.dialog5Text;
 			}
 			if (LevelData.chapter == 1 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager.dialog5Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager.dialog5Name;
-				text2 [0].text = levelManager.dialog5Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager.dialog5Name;
+				texts [0].text = levelManager.dialog5Text;
 			}
 			if (LevelData.chapter == 2 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager2.dialog5Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager2.dialog5Name;
-				text2 [0].text = levelManager2.dialog5Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager2.dialog5Name;
+				texts [0].text = levelManager2.dialog5Text;
 			}
 			if (LevelData.chapter == 3 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager3.dialog5Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager3.dialog5Name;
-				text2 [0].text = levelManager3.dialog5Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager3.dialog5Name;
+				texts [0].text = levelManager3.dialog5Text;
 			}
 			if (LevelData.chapter == 4 && LevelData.endlessMode == false) {
 				instObj.GetComponent<Image> ().sprite = levelManager4.dialog5Sprite;
-				Text[] text2 = instObj.GetComponentsInChildren<Text> ();
-				text2 [1].text = levelManager4.dialog5Name;
-				text2 [0].text = levelManager4.dialog5Text;
+				Text[] texts = instObj.GetComponentsInChildren<Text> ();
+				texts [1].text = levelManager4.dialog5Name;
+				texts [0].text = levelManager4.dialog5Text;
 			}
 		}
 	}

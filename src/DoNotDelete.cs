@@ -44,7 +44,7 @@ public class DoNotDelete : MonoBehaviour {
 	public int enemyAttackPower;
 
 	/// <summary>
-	/// Set to 4 in every level block, even though five dialog slots are filled.
+	/// Set to 4 in every level block, the index of the fifth and last dialog slot.
 	/// </summary>
 	public int convoMax;
 	public Sprite dialog1Sprite;

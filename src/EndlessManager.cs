@@ -58,7 +58,7 @@ public class EndlessManager : MonoBehaviour {
 		hero2Texture 	= pc.player[PlayerData.playerTwoSkin].texture;
 		hero3Texture 	= pc.player[PlayerData.playerThreeSkin].texture;
 
-		// The portrait sits four entries after the hero's texture index, so a texture of 2 reads
+		// The battle sprite sits four entries after the hero's portrait, so a texture of 2 reads
 		// textures[6].
 		hero1 	= LoadImagesC.textures[hero1Texture+4];
 		hero2 	= LoadImagesC.textures[hero2Texture+4];

@@ -36,10 +36,10 @@ public class GameData : MonoBehaviour
 
     public void Save()
     {
-        BinaryFormatter file = new BinaryFormatter();
+        BinaryFormatter formatter = new BinaryFormatter();
         // Every static is written on each save, so a field added here must also go into
         // gameDataSave and Load.
-        FileStream data = File.Create(Application.persistentDataPath + "/gameData.dat");
+        FileStream stream = File.Create(Application.persistentDataPath + "/gameData.dat");
 
         gameDataSave saveFile = new gameDataSave();
         saveFile.gameAudio = gameAudio;
@@ -58,8 +58,8 @@ public class GameData : MonoBehaviour
         saveFile.lastRewardTime = lastRewardTime;
         saveFile.lastReward = lastReward;
 
-        file.Serialize(data, saveFile);
-        data.Close();
+        formatter.Serialize(stream, saveFile);
+        stream.Close();
     }
 
     public void Load()
@@ -68,12 +68,11 @@ public class GameData : MonoBehaviour
         // apply only to a new save object, not to these statics.
         if (File.Exists(Application.persistentDataPath + "/gameData.dat"))
         {
-            BinaryFormatter file = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
             // Only gameDataSave may be read back from this file.
-            file.Binder = new SaveDataBinder(typeof(gameDataSave));
-            using FileStream data = File.Open(Application.persistentDataPath + "/gameData.dat", FileMode.Open);
-            gameDataSave saveFile = (gameDataSave)file.Deserialize(data);
-            data.Close();
+            formatter.Binder = new SaveDataBinder(typeof(gameDataSave));
+            using FileStream stream = File.Open(Application.persistentDataPath + "/gameData.dat", FileMode.Open);
+            gameDataSave saveFile = (gameDataSave)formatter.Deserialize(stream);
 
             gameAudio = saveFile.gameAudio;
             gameSFX = saveFile.gameSFX;

@@ -19,17 +19,17 @@ public class ItemData : MonoBehaviour
 
     public void Save()
     {
-        BinaryFormatter file = new BinaryFormatter();
+        BinaryFormatter formatter = new BinaryFormatter();
         // Overwrites the whole file, so each save must carry all three counts.
-        FileStream data = File.Create(Application.persistentDataPath + "/itemData.dat");
+        FileStream stream = File.Create(Application.persistentDataPath + "/itemData.dat");
 
         ItemDataSave saveFile = new ItemDataSave();
         saveFile.healAll = healAll;
         saveFile.doubleAttack = doubleAttack;
         saveFile.freeSpins = freeSpins;
 
-        file.Serialize(data, saveFile);
-        data.Close();
+        formatter.Serialize(stream, saveFile);
+        stream.Close();
     }
 
     public void Load()
@@ -37,12 +37,11 @@ public class ItemData : MonoBehaviour
         // With no save, the counts stay at their current values, 0 on a first run.
         if (File.Exists(Application.persistentDataPath + "/itemData.dat"))
         {
-            BinaryFormatter file = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
             // The binder lets only ItemDataSave be read from the file.
-            file.Binder = new SaveDataBinder(typeof(ItemDataSave));
-            using FileStream data = File.Open(Application.persistentDataPath + "/itemData.dat", FileMode.Open);
-            ItemDataSave saveFile = (ItemDataSave)file.Deserialize(data);
-            data.Close();
+            formatter.Binder = new SaveDataBinder(typeof(ItemDataSave));
+            using FileStream stream = File.Open(Application.persistentDataPath + "/itemData.dat", FileMode.Open);
+            ItemDataSave saveFile = (ItemDataSave)formatter.Deserialize(stream);
 
             healAll = saveFile.healAll;
             doubleAttack = saveFile.doubleAttack;

@@ -21,9 +21,9 @@ public class LevelData : MonoBehaviour
 
     public void Save()
     {
-        BinaryFormatter file = new BinaryFormatter();
+        BinaryFormatter formatter = new BinaryFormatter();
         // Each save replaces the file with all five fields together.
-        FileStream data = File.Create(Application.persistentDataPath + "/levelData.dat");
+        FileStream stream = File.Create(Application.persistentDataPath + "/levelData.dat");
 
         levelDataSave saveFile = new levelDataSave();
 
@@ -33,8 +33,8 @@ public class LevelData : MonoBehaviour
         saveFile.endlessScore = endlessScore;
         saveFile.endlessMode = endlessMode;
 
-        file.Serialize(data, saveFile);
-        data.Close();
+        formatter.Serialize(stream, saveFile);
+        stream.Close();
     }
 
     public void Load()
@@ -42,12 +42,11 @@ public class LevelData : MonoBehaviour
         // A missing file leaves progress as it is, all zero and false on a first run.
         if (File.Exists(Application.persistentDataPath + "/levelData.dat"))
         {
-            BinaryFormatter file = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
             // Only levelDataSave is accepted when reading the file back.
-            file.Binder = new SaveDataBinder(typeof(levelDataSave));
-            using FileStream data = File.Open(Application.persistentDataPath + "/levelData.dat", FileMode.Open);
-            levelDataSave saveFile = (levelDataSave)file.Deserialize(data);
-            data.Close();
+            formatter.Binder = new SaveDataBinder(typeof(levelDataSave));
+            using FileStream stream = File.Open(Application.persistentDataPath + "/levelData.dat", FileMode.Open);
+            levelDataSave saveFile = (levelDataSave)formatter.Deserialize(stream);
 
             levelOn = saveFile.levelOn;
             currentLevel = saveFile.currentLevel;

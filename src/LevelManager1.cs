@@ -82,8 +82,8 @@ public class LevelManager1 : MonoBehaviour
 	{
 		// This needs an object named "GameManagers" with a LevelData component on it or on one of
 		// its children.
-		GameObject gameObject = GameObject.Find("GameManagers");
-		this.levelData = (LevelData)gameObject.GetComponentInChildren(typeof(LevelData));
+		GameObject gameManagers = GameObject.Find("GameManagers");
+		this.levelData = (LevelData)gameManagers.GetComponentInChildren(typeof(LevelData));
 		// AudioManager.instance is read here and read again in CloseLevel. Play uses this cached
 		// reference to play the click sound.
 		this.audioManager = AudioManager.instance;
@@ -104,63 +104,63 @@ public class LevelManager1 : MonoBehaviour
 
 	/// <summary>
 	/// Each of the four chapter buttons records the chosen level for Play and fills the info panel.
-	/// Only the chapter offset and the title prefix differ between them.
+	/// Only the chapter, its ID offset and title prefix, and the ID log of buttons two to four differ.
 	/// </summary>
 	public void ChapterOneButton(int level)
 	{
-		int num = 0;
+		int chapterIndex = 0;
 		// The ID counts from one, so button index 0 stores levelId 1. The text below shows the
 		// level's configured order, not this index.
 		this.levelId = level + 1;
 		this.chapterId = 1;
 		this.LevelPanel.SetActive(true);
 		this.levelPanelActive = true;
-		// Chapter index num is always chapterId minus one. The level index must be within the
+		// The chapter index is always chapterId minus one. The level index must be within the
 		// chapter's vLevels array.
-		this.levelNbr.text = "Chapter 1\n1 - " + this.vStoryMode.vChapter[num].vLevels[level].order.ToString();
-		this.levelInfoName.text = string.Empty + this.vStoryMode.vChapter[num].vLevels[level].name.ToString();
-		this.levelInfoDesc.text = string.Empty + this.vStoryMode.vChapter[num].vLevels[level].description.ToString();
+		this.levelNbr.text = "Chapter 1\n1 - " + this.vStoryMode.vChapter[chapterIndex].vLevels[level].order.ToString();
+		this.levelInfoName.text = string.Empty + this.vStoryMode.vChapter[chapterIndex].vLevels[level].name.ToString();
+		this.levelInfoDesc.text = string.Empty + this.vStoryMode.vChapter[chapterIndex].vLevels[level].description.ToString();
 	}
 
 	public void ChapterTwoButton(int level)
 	{
-		int num = 1;
+		int chapterIndex = 1;
 		// Level IDs run on across chapters at 25 per chapter, with the button index counted from
 		// zero. Index 0 in chapter 2 gives ID 26, and index 24 in chapter 4 gives ID 100.
 		this.levelId = level + 25 + 1;
 		this.chapterId = 2;
 		this.LevelPanel.SetActive(true);
 		this.levelPanelActive = true;
-		print(this.vStoryMode.vChapter[num].vLevels[level].ID);
-		this.levelNbr.text = "Chapter 2\n2 - " + this.vStoryMode.vChapter[num].vLevels[level].order.ToString();
-		this.levelInfoName.text = string.Empty + this.vStoryMode.vChapter[num].vLevels[level].name.ToString();
-		this.levelInfoDesc.text = string.Empty + this.vStoryMode.vChapter[num].vLevels[level].description.ToString();
+		print(this.vStoryMode.vChapter[chapterIndex].vLevels[level].ID);
+		this.levelNbr.text = "Chapter 2\n2 - " + this.vStoryMode.vChapter[chapterIndex].vLevels[level].order.ToString();
+		this.levelInfoName.text = string.Empty + this.vStoryMode.vChapter[chapterIndex].vLevels[level].name.ToString();
+		this.levelInfoDesc.text = string.Empty + this.vStoryMode.vChapter[chapterIndex].vLevels[level].description.ToString();
 	}
 
 	public void ChapterThreeButton(int level)
 	{
-		int num = 2;
+		int chapterIndex = 2;
 		this.levelId = level + 50 + 1;
 		this.chapterId = 3;
 		this.LevelPanel.SetActive(true);
 		this.levelPanelActive = true;
-		print(this.vStoryMode.vChapter[num].vLevels[level].ID);
-		this.levelNbr.text = "Chapter 3\n3 - " + this.vStoryMode.vChapter[num].vLevels[level].order.ToString();
-		this.levelInfoName.text = string.Empty + this.vStoryMode.vChapter[num].vLevels[level].name.ToString();
-		this.levelInfoDesc.text = string.Empty + this.vStoryMode.vChapter[num].vLevels[level].description.ToString();
+		print(this.vStoryMode.vChapter[chapterIndex].vLevels[level].ID);
+		this.levelNbr.text = "Chapter 3\n3 - " + this.vStoryMode.vChapter[chapterIndex].vLevels[level].order.ToString();
+		this.levelInfoName.text = string.Empty + this.vStoryMode.vChapter[chapterIndex].vLevels[level].name.ToString();
+		this.levelInfoDesc.text = string.Empty + this.vStoryMode.vChapter[chapterIndex].vLevels[level].description.ToString();
 	}
 
 	public void ChapterFourButton(int level)
 	{
-		int num = 3;
+		int chapterIndex = 3;
 		this.levelId = level + 75 + 1;
 		this.chapterId = 4;
 		this.LevelPanel.SetActive(true);
 		this.levelPanelActive = true;
-		print(this.vStoryMode.vChapter[num].vLevels[level].ID);
-		this.levelNbr.text = "Chapter 4\n4 - " + this.vStoryMode.vChapter[num].vLevels[level].order.ToString();
-		this.levelInfoName.text = string.Empty + this.vStoryMode.vChapter[num].vLevels[level].name.ToString();
-		this.levelInfoDesc.text = string.Empty + this.vStoryMode.vChapter[num].vLevels[level].description.ToString();
+		print(this.vStoryMode.vChapter[chapterIndex].vLevels[level].ID);
+		this.levelNbr.text = "Chapter 4\n4 - " + this.vStoryMode.vChapter[chapterIndex].vLevels[level].order.ToString();
+		this.levelInfoName.text = string.Empty + this.vStoryMode.vChapter[chapterIndex].vLevels[level].name.ToString();
+		this.levelInfoDesc.text = string.Empty + this.vStoryMode.vChapter[chapterIndex].vLevels[level].description.ToString();
 	}
 
 	public void CloseLevel()
@@ -211,7 +211,7 @@ public class LevelManager1 : MonoBehaviour
 	public void WatchVideo()
 	{
 		ShowOptions showOptions = new ShowOptions();
-		showOptions.resultCallback = new Action<ShowResult>(this.HandleShowResult);
+		showOptions.resultCallback = this.HandleShowResult;
 		// "rewardedVideo" is the ad placement name. Its result arrives later through
 		// HandleShowResult, not as a return value.
 		Advertisement.Show("rewardedVideo", showOptions);
@@ -239,8 +239,7 @@ public class LevelManager1 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Swaps the out-of-lives prompt for the lives menu. Both are opened and closed only through
-	/// these public handlers.
+	/// Swaps the out-of-lives prompt for the lives menu.
 	/// </summary>
 	public void BuyLives()
 	{

@@ -265,19 +265,19 @@ public class LevelManager1Ord : MonoBehaviour
             // and DrawChapter skips them. For example, {"2", " "} gives [position, zero].
             vLevelPositions = new Vector3[vStoryMode.vChapter[CuChapter.order - 1].UnlockNextChapter.Count()];
 
-            int chapterSize = 0;
+            int unlockedCount = 0;
 
             foreach (string i in vStoryMode.vChapter[CuChapter.order - 1].UnlockNextChapter)
             {                
                     if (i.Trim() != string.Empty)
                     {
-                        vLevelPositions[chapterSize] = vStoryMode.vChapter[int.Parse(i) - 1].vLevels[0].vObject.transform.position;
+                        vLevelPositions[unlockedCount] = vStoryMode.vChapter[int.Parse(i) - 1].vLevels[0].vObject.transform.position;
 
                         // Side effect: makes the unlocked chapter's first node visible on this
                         // draw and later ones.
                         vStoryMode.vChapter[int.Parse(i) - 1].vLevels[0].CanShow = true;
 
-                        chapterSize++;
+                        unlockedCount++;
                     }             
             }
         }
@@ -326,9 +326,9 @@ public class LevelManager1Ord : MonoBehaviour
         {
             //First Level is available
             bool firstLevel = true;
-            Sprite newSprite = Resources.Load<Sprite>("Images/LevelNode3");       //LevelNode3 (white) = not Available
-            Sprite newSprite2 = Resources.Load<Sprite>("Images/LevelNode2");      //LevelNode2 (blue)  = Completed
-            Sprite newSprite3 = Resources.Load<Sprite>("Images/LevelNode");       //LevelNode  (yellow)= Available
+            Sprite lockedSprite = Resources.Load<Sprite>("Images/LevelNode3");       //LevelNode3 (white) = not Available
+            Sprite doneSprite = Resources.Load<Sprite>("Images/LevelNode2");      //LevelNode2 (blue)  = Completed
+            Sprite openSprite = Resources.Load<Sprite>("Images/LevelNode");       //LevelNode  (yellow)= Available
 
             // Never reset within a chapter. Nodes before the first completed or CanShow level are
             // hidden, and every node from that point on is shown.
@@ -347,7 +347,7 @@ public class LevelManager1Ord : MonoBehaviour
 
                 if (vLevel.Completed)
                 {
-                    levelSprite.sprite = newSprite2;
+                    levelSprite.sprite = doneSprite;
                     isComplete = true;
                 }
                 else if(firstLevel)
@@ -355,11 +355,11 @@ public class LevelManager1Ord : MonoBehaviour
                     // Only the first not-yet-completed level of a chapter is marked open. Later
                     // ones get the locked sprite.
                     firstLevel = false;
-                    levelSprite.sprite = newSprite3;
+                    levelSprite.sprite = openSprite;
                 }
                 else
                 {
-                    levelSprite.sprite = newSprite;
+                    levelSprite.sprite = lockedSprite;
                 }
                 if (isComplete == false && vLevel.CanShow == false)
                 {

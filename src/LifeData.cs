@@ -25,9 +25,9 @@ public class LifeData : MonoBehaviour
 
     public void Save()
     {
-        BinaryFormatter file = new BinaryFormatter();
+        BinaryFormatter formatter = new BinaryFormatter();
         // Writes all six fields at once and replaces the earlier file.
-        FileStream data = File.Create(Application.persistentDataPath + "/livesData.dat");
+        FileStream stream = File.Create(Application.persistentDataPath + "/livesData.dat");
 
         LifeDataSave saveFile = new LifeDataSave();
 
@@ -38,8 +38,8 @@ public class LifeData : MonoBehaviour
         saveFile.completeLivesRefillTimespan = completeLivesRefillTimespan;
         saveFile.fullLives = fullLives;
 
-        file.Serialize(data, saveFile);
-        data.Close();
+        formatter.Serialize(stream, saveFile);
+        stream.Close();
     }
 
     public void Load()
@@ -47,12 +47,11 @@ public class LifeData : MonoBehaviour
         // Without a file, firstTime stays false and lives stay at 0 until something sets them.
         if (File.Exists(Application.persistentDataPath + "/livesData.dat"))
         {
-            BinaryFormatter file = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
             // The binder allows only LifeDataSave to be read from the file.
-            file.Binder = new SaveDataBinder(typeof(LifeDataSave));
-            using FileStream data = File.Open(Application.persistentDataPath + "/livesData.dat", FileMode.Open);
-            LifeDataSave saveFile = (LifeDataSave)file.Deserialize(data);
-            data.Close();
+            formatter.Binder = new SaveDataBinder(typeof(LifeDataSave));
+            using FileStream stream = File.Open(Application.persistentDataPath + "/livesData.dat", FileMode.Open);
+            LifeDataSave saveFile = (LifeDataSave)formatter.Deserialize(stream);
 
             firstTime = saveFile.firstTime;
 

@@ -23,10 +23,10 @@ namespace Tests
             using Play play = ToStory(() => ItemData.healAll = 3);
             Assert.Contains("healPowerUp \"3\"", play.Show());
             Assert.Contains("spinsPowerUp \"0\"", play.Show());
-            foreach ((string powerUp, string title) in new[] { ("Heal", "Heal"), ("Attack", "Attack"), ("Spins", "Spins") })
+            foreach (string powerUp in new[] { "Heal", "Attack", "Spins" })
             {
                 play.Press("StoryLevelManager.OpenPurchasePanel " + powerUp);
-                Assert.Contains("purchaseTitle \"Power Up - " + title + "\"", play.Show());
+                Assert.Contains("purchaseTitle \"Power Up - " + powerUp + "\"", play.Show());
             }
             play.Press("StoryLevelManager.ClosePurchasePanel");
             Assert.Contains("purchasePanel (hidden)", play.Show());
