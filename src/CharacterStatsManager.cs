@@ -224,8 +224,8 @@ public class CharacterStatsManager : MonoBehaviour
                 notEnoughText.text = "Opps, looks like you don't have enough coins for this";
             }
         }
-        // Stats and gold are written to disk on every call, including failed purchases, then
-        // reread before the screen is refreshed.
+        // Stats and gold are written to disk on every call, including failed purchases, and the
+        // stats reread before the screen is refreshed.
         playerData.Save();
         playerData.Load();
         coinManager.Save();

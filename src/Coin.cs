@@ -16,8 +16,7 @@ public class Coin : MonoBehaviour, IPointerDownHandler
     private void Start()
     {
         // A random small gravity makes coins fall at different slow speeds.
-        float random = UnityEngine.Random.Range(0.01f, 0.07f);
-        gameObject.GetComponent<Rigidbody2D>().gravityScale = random;
+        gameObject.GetComponent<Rigidbody2D>().gravityScale = UnityEngine.Random.Range(0.01f, 0.07f);
     }
 
     public void OnPointerDown(PointerEventData eventData)

@@ -145,17 +145,16 @@ public class EnemiesManager : MonoBehaviour
         enemyInformationPanel.SetActive(true);
 
         // The container is loaded again on every click, so it reflects whatever is stored at
-        // "monsters" at that moment. The local name reuses characterPlaceholder but hides the slot
-        // images field only inside this method.
-        MonsterContainer characterPlaceholder = MonsterContainer.Load(path);
+        // "monsters" at that moment.
+        MonsterContainer monsterContainer = MonsterContainer.Load(path);
 
         // textureID indexes the same array that Awake loaded. It must therefore fall inside the
         // sprite count found under "Images/Monsters".
-        enemyAvatar.sprite = textures[characterPlaceholder.monsters[enemyID].textureID];
+        enemyAvatar.sprite = textures[monsterContainer.monsters[enemyID].textureID];
         // Concatenating with "" turns a null name into an empty string rather than a null Text
         // value.
-        enemyName.text = "" + characterPlaceholder.monsters[enemyID].name;
-        enemyInformation.text = "" + characterPlaceholder.monsters[enemyID].information;
+        enemyName.text = "" + monsterContainer.monsters[enemyID].name;
+        enemyInformation.text = "" + monsterContainer.monsters[enemyID].information;
     }
 
     /// <summary>

@@ -10,8 +10,8 @@ public class MenuManager : MonoBehaviour {
 
 	private AudioManager audioManager;
 
-	private DateTime expiryTime;
-	private DateTime expiryTime2;
+	private DateTime bonusExpiryTime;
+	private DateTime coinsExpiryTime;
 	public Button bonusButton;
 	public Button coinButton;
 
@@ -51,9 +51,9 @@ public class MenuManager : MonoBehaviour {
 	}
 
 	void Update () {
-		// Until a timestamp is read, expiryTime is DateTime.MinValue, so the button starts
+		// Until a timestamp is read, bonusExpiryTime is DateTime.MinValue, so the button starts
 		// enabled. It dims to half alpha while the expiry is in the future.
-		if (DateTime.Now > expiryTime) {
+		if (DateTime.Now > bonusExpiryTime) {
 			bonusButton.interactable = true;
 			bonusImage.color = new Color (1f, 1f, 1f, 1f);
 		} else {
@@ -61,7 +61,7 @@ public class MenuManager : MonoBehaviour {
 			bonusImage.color = new Color (1f, 1f, 1f, 0.5f);
 		}
 
-		if (DateTime.Now > expiryTime2) {
+		if (DateTime.Now > coinsExpiryTime) {
 			coinButton.interactable = true;
 			coinsImage.color = new Color (1f, 1f, 1f, 1f);
 		} else {
@@ -71,8 +71,8 @@ public class MenuManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The stored value is a DateTime.ToBinary long. Zero means never collected: expiryTime keeps
-	/// its default, the bonus stays available, and false is returned.
+	/// The stored value is a DateTime.ToBinary long. Zero means never collected: bonusExpiryTime
+	/// keeps its default, the bonus stays available, and false is returned.
 	/// </summary>
 	public bool ReadTimestamp()
 	{
@@ -81,7 +81,7 @@ public class MenuManager : MonoBehaviour {
 		{
 			return false;
 		}
-		expiryTime = DateTime.FromBinary(temp); // convert from your binary representation
+		bonusExpiryTime = DateTime.FromBinary(temp); // convert from your binary representation
 		return true;
 	}
 
@@ -95,7 +95,7 @@ public class MenuManager : MonoBehaviour {
 		{
 			return false;
 		}
-		expiryTime2 = DateTime.FromBinary(temp); // convert from your binary representation
+		coinsExpiryTime = DateTime.FromBinary(temp); // convert from your binary representation
 		return true;
 	}
 

@@ -79,8 +79,8 @@ public class SkinManager : MonoBehaviour {
 		coinManager = gameManagers.GetComponent(typeof(CoinManager)) as CoinManager;
 		
 		
-		// Taken from the static instance. It must be set before this Awake runs, because every
-		// button handler plays a sound through it.
+		// Taken from the static instance. It must be set before this Awake runs, because the
+		// button handlers play their sounds through it.
 		audioManager = AudioManager.instance;
 		
 		
@@ -156,8 +156,8 @@ public class SkinManager : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Mirrors NextPage, clamped at 1. The page 3 branch only runs if the method is called while
-	/// already on page 3 at the maximum.
+	/// Mirrors NextPage, clamped at 1. The page 3 branch never runs, since the page is stepped
+	/// down first and never rises above 3.
 	/// </summary>
 	public void PreviousPage(){
 		if(page > 1){

@@ -3,8 +3,9 @@
  using UnityEngine.SceneManagement;
  
  /// <summary>
- /// Splash scene entry point: seeds default save data on the first pass of a session, applies
- /// stored audio settings and opens "_Menu" after a two second delay.
+ /// Splash scene entry point: seeds default save data on the first start (while the saved
+ /// GameData.loading flag is false), applies stored audio settings and opens "_Menu" after a two
+ /// second delay.
  /// </summary>
  public class SplashManager : MonoBehaviour
  {   
@@ -12,7 +13,7 @@
  	private PlayerData playerData;
      private SkinData skinData;
      private SkinPrices skinPrices;
- 	private CoinManager goldCoins;
+ 	private CoinManager coinManager;
 
      private LifeData lifeData;
      private LevelData levelData;
@@ -27,7 +28,7 @@
  	 	// Some sources come from child objects and some from the root object itself, so moving a
  	 	// component on the "GameManagers" hierarchy breaks the matching lookup here.
  	 	playerData = (PlayerData)gameManagers.GetComponentInChildren(typeof(PlayerData));
- 	 	goldCoins = (CoinManager)gameManagers.GetComponent(typeof(CoinManager));
+ 	 	coinManager = (CoinManager)gameManagers.GetComponent(typeof(CoinManager));
  	 	lifeData = (LifeData)gameManagers.GetComponent(typeof(LifeData));
  	 	skinData = (SkinData)gameManagers.GetComponentInChildren(typeof(SkinData));
  	 	skinPrices = (SkinPrices)gameManagers.GetComponentInChildren(typeof(SkinPrices));
@@ -203,7 +204,7 @@
      {
          // Starting balance of 1000 coins for a new save.
          CoinManager.goldCoins = 1000;
- 	 	goldCoins.Save();
+ 	 	coinManager.Save();
      }
  
      void SetUpLevelData ()

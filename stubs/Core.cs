@@ -39,7 +39,6 @@ namespace UnityEngine
     {
         public float r, g, b, a;
         public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-        public Color(float r, float g, float b) : this(r, g, b, 1f) { }
         public static Color red { get { return new Color(1, 0, 0, 1); } }
         public static Color green { get { return new Color(0, 1, 0, 1); } }
         public static Color white { get { return new Color(1, 1, 1, 1); } }
@@ -96,8 +95,7 @@ namespace UnityEngine
             return JsonSerializer.Deserialize<Dictionary<string, int>>(File.ReadAllText(FilePath));
         }
 
-        public static int GetInt(string key) { return GetInt(key, 0); }
-        public static int GetInt(string key, int defaultValue) { return Read().TryGetValue(key, out int v) ? v : defaultValue; }
+        public static int GetInt(string key) { return Read().TryGetValue(key, out int v) ? v : 0; }
 
         public static void SetInt(string key, int value)
         {

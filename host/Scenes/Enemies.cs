@@ -16,7 +16,7 @@ namespace Host
             enemies.enemyButtons = new Button[16];
             enemies.enemyText = new Text[16];
             enemies.characterPlaceholdersWeDontNeed = new GameObject[7];
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < enemies.characterPlaceholder.Length; i++)
             {
                 GameObject slot = Obj("Slot " + (i + 1), enemies.transform);
                 enemies.characterPlaceholder[i] = slot.AddComponent<Image>();
